@@ -1,0 +1,9 @@
+#pragma warning disable 1591
+
+namespace RENRALIN {
+    
+    internal partial class Aux26 {
+    }
+}
+
+#pragma warning restore 1591
