@@ -11,15 +11,9 @@ namespace RENRALIN
     /// and the comma separator must match the Excel language and list separator in use. Reads the
     /// period from h1 and uses nReg1 as the last row of every source range.
     /// </summary>
-    internal class Aux10
+    internal partial class Aux10
     {
         //Este método elabora una fórmula para insertar con respecto a los datos de la hoja de trabajo CMC en la hoja de trabajo Anual CSA
-        private int nReg1;
-        /// <summary>
-        /// Source sheet of the period text read from C3 before any formula is built.
-        /// </summary>
-        private readonly Worksheet h1;
-        private readonly Worksheet h10;
         /// <summary>
         /// Cells are written in dependency order only for readability; Excel recalculates
         /// regardless, but references such as C13, C25 and AH2 assume the rows written here keep

@@ -2,7 +2,6 @@ namespace RENRALIN
 {
     using System;
     using Excel = Microsoft.Office.Interop.Excel;
-    using Word = Microsoft.Office.Interop.Word;
     using Office = Microsoft.Office.Core;
     using System.Windows.Forms;
     using System.Drawing;
@@ -19,12 +18,8 @@ namespace RENRALIN
     /// Fills the July column (I) of the monthly tax sheet with formulas over the invoice, payroll
     /// and payment sheets.
     /// </summary>
-    class Aux10
+    partial class Aux10
     {
-        int nReg1;
-        readonly Excel.Worksheet h1;
-        readonly Excel.Worksheet h10;
-
         /// <summary>
         /// FormulaLocal takes the Spanish function names and comma separators used here; switching
         /// to Formula would need English names. Every range ends at row nReg1, so one row count

@@ -16,26 +16,8 @@ namespace RENRALIN
     /// payroll and payment sheets, so the results recalculate in Excel rather than being computed
     /// here.
     /// </summary>
-    internal class Aux10
+    internal partial class Aux10
     {
-        /// <summary>
-        /// Last data row used as the end of every range on CFDIE, CFDIC, CFDIR and CFDIN. One bound
-        /// serves all four sheets, so it must cover the longest of them or rows below it are
-        /// silently left out of every total.
-        /// </summary>
-        private int nReg1;
-
-        /// <summary>
-        /// Sheet whose C3 supplies the prefix matched against CFDIC column Y.
-        /// </summary>
-        private readonly Worksheet h1;
-
-        /// <summary>
-        /// Summary sheet that receives every formula; all cell addresses below are fixed positions
-        /// on it.
-        /// </summary>
-        private readonly Worksheet h10;
-
         public void M8()
         {
             // The value is spliced unquoted into the CFDIC formulas and joined with & "08", so C3

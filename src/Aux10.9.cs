@@ -12,14 +12,11 @@ namespace RENRALIN
     /// Writes the month-9 provisional-payment formulas into h10; both h1 and h10 must be assigned
     /// before M9 runs, and nReg1 must be at least 2 so every range starts at row 2.
     /// </summary>
-    class Aux10
+    partial class Aux10
     {
 
         #region Hoja 10
 
-        private int nReg1;
-        private readonly Worksheet h1 = null;
-        private readonly Worksheet h10 = null;
 
 
         public void M9()

@@ -8,6 +8,7 @@ namespace RENRALIN {
     using Excel = Microsoft.Office.Interop.Excel;
     using Microsoft.Office.Core;
     using Microsoft.Office.Tools.Excel;
+    using Microsoft.Office.Interop.Excel;
     
     
     internal partial class Aux10 {

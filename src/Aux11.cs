@@ -3,7 +3,7 @@ using Office = Microsoft.Office.Core;
 
 namespace RENRALIN
 {
-    class Aux11
+    partial class Aux11
     {
         private int nReg1;
         private readonly Excel.Worksheet h1;
@@ -18,10 +18,6 @@ namespace RENRALIN
             nReg1 = Variables.CFDI.TopeCFDI;
             h1 = Globals.ThisWorkbook.Application.Sheets["INICIO"];
             h11 = Globals.ThisWorkbook.Application.Sheets["RENTAS"];
-        }
-
-        public void CargaRentas()
-        {
         }
     }
 }

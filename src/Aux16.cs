@@ -33,7 +33,7 @@ namespace RENRALIN
 			wst2.Range["B:AC"].ColumnWidth = 14;
 			// The header row A1:AC1 spans exactly the 29 columns used by the table: A to E for
 			// annual data and F to AC for twelve month pairs.
-			wst2.Range["A1:AC1"].HorizontalAlignment = Office.XlHAlign.xlHAlignCenter;
+			wst2.Range["A1:AC1"].HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
 			wst2.Range["A1:AC1"].Interior.Color = Excel.XlRgbColor.rgbGray;
 			wst2.Range["A1:AC1"].Font.Color = Excel.XlRgbColor.rgbWhite;
 			// The year label is written as a text string rather than as a number.

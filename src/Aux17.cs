@@ -24,7 +24,7 @@ namespace RENRALIN {
             // Only row 1 is styled as the header. The styling covers exactly A to AC, the 29
             // columns written below.
             worksheet.get_Range("A1:AC1").HorizontalAlignment = 
-                Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
+                Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
             worksheet.get_Range("A1:AC1").Interior.Color = 
                 Microsoft.Office.Interop.Excel.XlRgbColor.rgbGray;
             worksheet.get_Range("A1:AC1").Font.Color = 

@@ -26,7 +26,7 @@ namespace RENRALIN
             // The header styling covers A1:AC1, exactly the 29 columns written below. Adding a
             // month pair or any other column means widening these ranges and the F2:AC12 number
             // format as well.
-            worksheet.Range["A1:AC1"].HorizontalAlignment = Microsoft.Office.Core.XlHAlign.xlHAlignCenter;
+            worksheet.Range["A1:AC1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
             worksheet.Range["A1:AC1"].Interior.Color = Microsoft.Office.Interop.Excel.XlRgbColor.rgbGray;
             worksheet.Range["A1:AC1"].Font.Color = Microsoft.Office.Interop.Excel.XlRgbColor.rgbWhite;
 

@@ -28,7 +28,7 @@ namespace RENRALIN
             worksheet.Range["B:AC", Type.Missing].ColumnWidth = 14;
             // Header styling covers A1 to AC1 so that all 29 columns, including the 24 monthly
             // ones, share one look.
-            worksheet.Range["A1:AC1", Type.Missing].HorizontalAlignment = Office.XlHAlign.xlHAlignCenter;
+            worksheet.Range["A1:AC1", Type.Missing].HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
             worksheet.Range["A1:AC1", Type.Missing].Interior.Color = Excel.XlRgbColor.rgbGray;
             worksheet.Range["A1:AC1", Type.Missing].Font.Color = Excel.XlRgbColor.rgbWhite;
             // The year is written as text, so Excel decides whether to keep it as a string or

@@ -1,4 +1,3 @@
-using RENRALIN.Properties;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Excel.Extensions;
 using System;

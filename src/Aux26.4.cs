@@ -11,10 +11,8 @@ namespace RENRALIN
     /// Writes the summary formulas into h26 from data on the CFDIN sheet, using a row limit stored
     /// on h5.
     /// </summary>
-    class Aux26
+    partial class Aux26
     {
-        Excel.Worksheet h5;
-        Excel.Worksheet h26;
 
 
 

@@ -2,9 +2,7 @@ using System;
 using Microsoft.Office.Tools.Excel;
 using Office = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
-using RENRALIN.Properties;
 using System.Windows.Forms;
-using Microsoft.Vbe.Interop;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 

@@ -14,6 +14,12 @@ namespace RENRALIN
             public static int TopeCFDI { get; set; } = 5000;
             public static int TopeCFDIC { get; set; } = 500;
             public static int TopeCFDIN { get; set; } = 100;
+            public static string Version { get; set; } = "40";
+        }
+
+        public static class PBC
+        {
+            public static int CFDIsPBC { get; set; } = 5000;
         }
 
         public static class Activos

@@ -61,9 +61,10 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public interface _Worksheet
+    public abstract class _Worksheet
     {
-        Range Range { get; }
+        public abstract Range Range { get; }
+        public Range get_Range(object Cell1, object Cell2 = null) => Range[Cell1, Cell2];
     }
 
     /// <summary>A sheet: its cells, its columns, its view and its protection.</summary>
@@ -90,11 +91,9 @@ namespace Microsoft.Office.Interop.Excel
         public string CodeName { get; }
         public string Name { get; set; }
         public bool ProtectContents { get; private set; }
-        public Range Range => new Range(this, new[] { new Area(1, 1, MaxRow, MaxColumn) });
+        public override Range Range => new Range(this, new[] { new Area(1, 1, MaxRow, MaxColumn) });
         public Range Cells => Range;
         public Range Columns => Range;
-
-        public Range get_Range(object Cell1, object Cell2 = null) => Range[Cell1, Cell2];
 
         public void Activate()
         {

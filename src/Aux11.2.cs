@@ -5,12 +5,8 @@ using Office = Microsoft.Office.Core;
 
 namespace RENRALIN
 {
-    partial class Aux10
+    partial class Aux11
     {
-        private int nReg1;
-        private Excel.Worksheet h1 { get { return Globals.ThisWorkbook.Application.Sheets["INICIO"]; } }
-        private Excel.Worksheet h11 { get { return Globals.ThisWorkbook.Application.Sheets["RENTAS"]; } }
-
         public void CargaRentas()
         {
             // Rows run from 2 to nReg1 + 1, so each record sits one row below its index; a
