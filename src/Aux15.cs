@@ -121,7 +121,7 @@ namespace RENRALIN
 
                 Tabla1.Range["C2:C12"].NumberFormat= "#,###.00"; 
                 // The fixed fee is tied to the lower limit in the same row. In the 2 to 12 range
-                // the fees rise steadily, from 0 up to 1061862.46.
+                // the fees rise steadily, from 0 up to 1601862.46.
                 Tabla1.Range["D2"].Value = "0";
                 Tabla1.Range["D3"].Value = "194.59";
                 Tabla1.Range["D4"].Value = "5051.37";
@@ -132,7 +132,7 @@ namespace RENRALIN
                 Tabla1.Range["D9"].Value = "125485.07";
                 Tabla1.Range["D10"].Value = "307910.81";
                 Tabla1.Range["D11"].Value = "444116.23";
-                Tabla1.Range["D12"].Value = "1061862.46";
+                Tabla1.Range["D12"].Value = "1601862.46";
 
                 Tabla1.Range["D2:D12"].NumberFormat= "#,###.00"; 
                 // Percentages are stored as plain numbers such as 1.92, not as fractions such as

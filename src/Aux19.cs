@@ -100,15 +100,15 @@ namespace RENRALIN
             // The upper limits close each bracket. Changing one value here without the lower limit
             // in the next row leaves a gap or an overlap between brackets.
             worksheet.Range["C2", Type.Missing].Value = 7735.00;
-            worksheet.Range["C3", Type.Missing].Value = 65651.08;
-            worksheet.Range["C4", Type.Missing].Value = 115375.91;
-            worksheet.Range["C5", Type.Missing].Value = 134119.42;
-            worksheet.Range["C6", Type.Missing].Value = 160577.66;
-            worksheet.Range["C7", Type.Missing].Value = 323862.01;
-            worksheet.Range["C8", Type.Missing].Value = 510451.01;
-            worksheet.Range["C9", Type.Missing].Value = 974535.04;
-            worksheet.Range["C10", Type.Missing].Value = 1299380.05;
-            worksheet.Range["C11", Type.Missing].Value = 3898140.13;
+            worksheet.Range["C3", Type.Missing].Value = 65651.07;
+            worksheet.Range["C4", Type.Missing].Value = 115375.90;
+            worksheet.Range["C5", Type.Missing].Value = 134119.41;
+            worksheet.Range["C6", Type.Missing].Value = 160577.65;
+            worksheet.Range["C7", Type.Missing].Value = 323862.00;
+            worksheet.Range["C8", Type.Missing].Value = 510451.00;
+            worksheet.Range["C9", Type.Missing].Value = 974535.03;
+            worksheet.Range["C10", Type.Missing].Value = 1299380.04;
+            worksheet.Range["C11", Type.Missing].Value = 3898140.12;
             // The last bracket is closed at 12,000,000.00 instead of being left open. An annual
             // amount above that lies outside every row of this table.
             worksheet.Range["C12", Type.Missing].Value = 12000000.00;

@@ -21,7 +21,7 @@ namespace RENRALIN
 
             // The number format reaches down to row 50, past the 27 formula rows.
             wsh.Range["G5:R50,G3:R3"].NumberFormat = "#,##0";
-            wsh.Range["A5:A27"].NumberFormat = string.Format("dd/MM/yyyy"); 
+            wsh.Range["B5:B27"].NumberFormat = string.Format("dd/MM/yyyy"); 
             wsh.Range["C5:E27"].NumberFormat = "@";
 
             //***********SE LLENA LA CABECERA*************

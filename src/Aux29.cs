@@ -10,7 +10,7 @@ namespace RENRALIN
 {
     /// <summary>
     /// Builds the asset-type summary sheet, which totals cost and depreciation per asset type from
-    /// the PAGADOS sheet.
+    /// the INVERSIONES sheet.
     /// </summary>
     class Aux29
     {
@@ -51,57 +51,57 @@ namespace RENRALIN
             h28.get_Range("F1").Value = "T DEP CONT";
             h28.get_Range("G1").Value = "T DEP FISCAL";
             h28.get_Range("D17").Value = "SUMAS: >";
-            h28.get_Range("E2").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B2,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E3").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B3,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E4").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B4,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E5").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B5,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E6").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B6,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E7").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B7,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E8").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B8,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E9").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B9,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E10").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B10,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E11").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B11,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E12").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B12,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E13").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B13,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E14").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B14,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E15").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B15,PAGADOS!$F$5:$F$1500)";
-            h28.get_Range("E16").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!B16,PAGADOS!$F$5:$F$1500)";
+            h28.get_Range("E2").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B2,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E3").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B3,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E4").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B4,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E5").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B5,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E6").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B6,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E7").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B7,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E8").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B8,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E9").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B9,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E10").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B10,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E11").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B11,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E12").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B12,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E13").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B13,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E14").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B14,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E15").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B15,INVERSIONES!$F$5:$F$1500)";
+            h28.get_Range("E16").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,B16,INVERSIONES!$F$5:$F$1500)";
             // Row 17 holds the column totals, under the "SUMAS" label in D17.
             h28.get_Range("E17").FormulaLocal = "=SUMA(E2:E16)";
-            // Same criterion as column E, but this sums column Q of PAGADOS. The $ before B keeps
+            // Same criterion as column E, but this sums column Q of INVERSIONES. The $ before B keeps
             // the criterion in column B if the formula is copied sideways.
-            h28.get_Range("F2").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B2,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F3").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B3,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F4").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B4,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F5").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B5,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F6").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B6,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F7").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$J$1500,T7!$B7,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F8").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B8,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F9").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B9,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F10").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B10,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F11").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B11,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F12").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B12,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F13").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B13,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F14").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$J$1500,T7!$B14,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F15").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B15,PAGADOS!$Q$5:$Q$1500)";
-            h28.get_Range("F16").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B16,PAGADOS!$Q$5:$Q$1500)";
+            h28.get_Range("F2").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B2,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F3").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B3,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F4").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B4,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F5").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B5,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F6").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B6,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F7").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B7,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F8").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B8,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F9").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B9,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F10").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B10,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F11").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B11,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F12").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B12,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F13").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B13,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F14").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B14,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F15").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B15,INVERSIONES!$Q$5:$Q$1500)";
+            h28.get_Range("F16").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B16,INVERSIONES!$Q$5:$Q$1500)";
             h28.get_Range("F17").FormulaLocal = "=SUMA(F2:F16)";
-            // Same pattern again, summing column AD of PAGADOS.
-            h28.get_Range("G2").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B2,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G3").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B3,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G4").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B4,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G5").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B5,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G6").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B6,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G7").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$J$1500,T7!$B7,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G8").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B8,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G9").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B9,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G10").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B10,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G11").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B11,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G12").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B12,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G13").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B13,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G14").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$J$1500,T7!$B14,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G15").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B15,PAGADOS!$AD$5:$AD$1500)";
-            h28.get_Range("G16").FormulaLocal = "=SUMAR.SI(PAGADOS!$I$5:$I$1500,T7!$B16,PAGADOS!$AD$5:$AD$1500)";
+            // Same pattern again, summing column AD of INVERSIONES.
+            h28.get_Range("G2").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B2,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G3").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B3,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G4").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B4,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G5").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B5,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G6").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B6,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G7").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B7,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G8").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B8,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G9").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B9,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G10").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B10,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G11").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B11,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G12").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B12,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G13").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B13,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G14").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B14,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G15").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B15,INVERSIONES!$AD$5:$AD$1500)";
+            h28.get_Range("G16").FormulaLocal = "=SUMAR.SI(INVERSIONES!$I$5:$I$1500,$B16,INVERSIONES!$AD$5:$AD$1500)";
             h28.get_Range("G17").FormulaLocal = "=SUMA(G2:G16)";
             h28.get_Range("A:A").ColumnWidth = 32;
             h28.get_Range("B:B").ColumnWidth = 6;

@@ -62,13 +62,13 @@ namespace RENRALIN
             h2.get_Range("AA13").set_Value(Type.Missing, "12");
             // Years run newest first and must stay in rows 2 to 6, side by side with AA2:AA6,
             // because the Z1 formula searches exactly those two ranges.
-            h2.get_Range("Z2").set_Value(Type.Missing, "2025");
-            h2.get_Range("Z3").set_Value(Type.Missing, "2024");
-            h2.get_Range("Z4").set_Value(Type.Missing, "2023");
-            h2.get_Range("Z5").set_Value(Type.Missing, "2022");
-            h2.get_Range("Z6").set_Value(Type.Missing, "2021");
+            h2.get_Range("Z2").set_Value(Type.Missing, "2026");
+            h2.get_Range("Z3").set_Value(Type.Missing, "2025");
+            h2.get_Range("Z4").set_Value(Type.Missing, "2024");
+            h2.get_Range("Z5").set_Value(Type.Missing, "2023");
+            h2.get_Range("Z6").set_Value(Type.Missing, "2022");
             // Z1 builds a sheet-name prefix: the year in B3 is looked up in Z2:Z6 and the matching
-            // AA value follows "T" and precedes "!". For 2023 the lookup returns AA4's "3", giving
+            // AA value follows "T" and precedes "!". For 2024 the lookup returns AA4's "3", giving
             // "T3!". A year outside Z2:Z6 makes BUSCARX return an error.
             h2.get_Range("Z1").FormulaLocal = "=\"T\"& BUSCARX(ENTERO(B3),Z2:Z6,AA2:AA6,0,0,1)&\"!\"";
 

@@ -119,111 +119,133 @@ namespace RENRALIN
             // 
             this.buttonCFDIR.Label = "CFDIR";
             this.buttonCFDIR.Name = "buttonCFDIR";
+            this.buttonCFDIR.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCFDIR_Click);
             // 
             // buttonCFDIC
             // 
             this.buttonCFDIC.Label = "CFDIC";
             this.buttonCFDIC.Name = "buttonCFDIC";
+            this.buttonCFDIC.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCFDIC_Click);
             // 
             // buttonCFDIN
             // 
             this.buttonCFDIN.Label = "CFDIN";
             this.buttonCFDIN.Name = "buttonCFDIN";
+            this.buttonCFDIN.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCFDIN_Click);
             // 
             // buttonCFDIP
             // 
             this.buttonCFDIP.Label = "CFDIP";
             this.buttonCFDIP.Name = "buttonCFDIP";
+            this.buttonCFDIP.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCFDIP_Click);
             // 
             // buttonNOMINAS
             // 
             this.buttonNOMINAS.Label = "NOMINAS";
             this.buttonNOMINAS.Name = "buttonNOMINAS";
+            this.buttonNOMINAS.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonNOMINAS_Click);
             // 
             // buttonRESICO
             // 
             this.buttonRESICO.Label = "RESICO";
             this.buttonRESICO.Name = "buttonRESICO";
+            this.buttonRESICO.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonRESICO_Click);
             // 
             // buttonRIF
             // 
             this.buttonRIF.Label = "RIF";
             this.buttonRIF.Name = "buttonRIF";
+            this.buttonRIF.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonRIF_Click);
             // 
             // buttonEMPYPROF
             // 
             this.buttonEMPYPROF.Label = "EMPYPROF";
             this.buttonEMPYPROF.Name = "buttonEMPYPROF";
+            this.buttonEMPYPROF.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonEMPYPROF_Click);
             // 
             // buttonRENTAS
             // 
             this.buttonRENTAS.Label = "RENTAS";
             this.buttonRENTAS.Name = "buttonRENTAS";
+            this.buttonRENTAS.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonRENTAS_Click);
             // 
             // buttonT1
             // 
             this.buttonT1.Label = "T1";
             this.buttonT1.Name = "buttonT1";
+            this.buttonT1.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonT1_Click);
             // 
             // buttonT2
             // 
             this.buttonT2.Label = "T2";
             this.buttonT2.Name = "buttonT2";
+            this.buttonT2.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonT2_Click);
             // 
             // buttonT3
             // 
             this.buttonT3.Label = "T3";
             this.buttonT3.Name = "buttonT3";
+            this.buttonT3.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonT3_Click);
             // 
             // buttonT4
             // 
             this.buttonT4.Label = "T4";
             this.buttonT4.Name = "buttonT4";
+            this.buttonT4.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonT4_Click);
             // 
             // buttonT5
             // 
             this.buttonT5.Label = "T5";
             this.buttonT5.Name = "buttonT5";
+            this.buttonT5.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonT5_Click);
             // 
             // buttonACUMULADOS
             // 
             this.buttonACUMULADOS.Label = "ACUMULADOS";
             this.buttonACUMULADOS.Name = "buttonACUMULADOS";
+            this.buttonACUMULADOS.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonACUMULADOS_Click);
             // 
             // buttonENAJENACION
             // 
             this.buttonENAJENACION.Label = "ENAJENACION";
             this.buttonENAJENACION.Name = "buttonENAJENACION";
+            this.buttonENAJENACION.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonENAJENACION_Click);
             // 
             // buttonINTERESES
             // 
             this.buttonINTERESES.Label = "INTERESES";
             this.buttonINTERESES.Name = "buttonINTERESES";
+            this.buttonINTERESES.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonINTERESES_Click);
             // 
             // buttonDYP
             // 
             this.buttonDYP.Label = "DYP";
             this.buttonDYP.Name = "buttonDYP";
+            this.buttonDYP.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonDYP_Click);
             // 
             // buttonINPC
             // 
             this.buttonINPC.Label = "INPC";
             this.buttonINPC.Name = "buttonINPC";
+            this.buttonINPC.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonINPC_Click);
             // 
             // buttonINVERSIONES
             // 
             this.buttonINVERSIONES.Label = "INVERSIONES";
             this.buttonINVERSIONES.Name = "buttonINVERSIONES";
+            this.buttonINVERSIONES.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonINVERSIONES_Click);
             // 
             // buttonTIPOAF
             // 
             this.buttonTIPOAF.Label = "TIPOAF";
             this.buttonTIPOAF.Name = "buttonTIPOAF";
+            this.buttonTIPOAF.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonTIPOAF_Click);
             // 
             // buttonTOPEAF
             // 
             this.buttonTOPEAF.Label = "TOPEAF";
             this.buttonTOPEAF.Name = "buttonTOPEAF";
+            this.buttonTOPEAF.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonTOPEAF_Click);
             // 
             // groupCFDI
             // 
