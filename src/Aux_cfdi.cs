@@ -113,7 +113,7 @@ namespace RENRALIN
                                         worksheet.Application.ActiveCell.Offset[0, 21].Value = f.Base0p_4(filename);
                                         worksheet.Application.ActiveCell.Offset[0, 22].Value = f.Base8p_4(filename);
                                         worksheet.Application.ActiveCell.Offset[0, 23].Value = f.Base16p_4(filename);
-                                        worksheet.Application.ActiveCell.Offset[0, 24].Value = f.Rfcrp_4(filename);
+                                        worksheet.Application.ActiveCell.Offset[0, 24].Value = f.Rfcep_4(filename);
                                         worksheet.Application.ActiveCell.Offset[0, 25].Value = f.Fechapagop_4(filename);
                                         worksheet.Application.ActiveCell.Offset[0, 26].Value = f.Versionp(filename);
                                         worksheet.Application.ActiveCell.Offset[0, 28].FormulaLocal = "=FECHA(IZQUIERDA(B" + count + ",4),EXTRAE(B" + count + ",6,2),EXTRAE(B" + count + ",9,2))";
@@ -498,7 +498,7 @@ namespace RENRALIN
                                 worksheet.Application.ActiveCell.Offset[0, 9].Value = x.Desc(filename);
                                 worksheet.Application.ActiveCell.Offset[0, 10].Value = x.Subtotal(filename);
                                 worksheet.Application.ActiveCell.Offset[0, 11].Value = x.Total(filename);
-                                worksheet.Application.ActiveCell.Offset[0, 12].FormulaLocal = "=REDONDEAR(I" + count + "*K" + count + ",2)";
+                                worksheet.Application.ActiveCell.Offset[0, 12].FormulaLocal = "=REDONDEAR((K" + count + "-J" + count + ")*I" + count + ",2)";
                                 worksheet.Application.ActiveCell.Offset[0, 13].FormulaLocal = "=REDONDEAR(" + Numero(x.IvaTras16_4(filename)) + "*I" + count + ",2)";
                                 worksheet.Application.ActiveCell.Offset[0, 14].FormulaLocal = "=REDONDEAR(" + Numero(x.IepsTras_4(filename)) + "*I" + count + ",2)";
                                 worksheet.Application.ActiveCell.Offset[0, 15].FormulaLocal = "=REDONDEAR(" + Numero(x.Riva_4(filename)) + "*I" + count + ",2)";
@@ -529,7 +529,7 @@ namespace RENRALIN
                                 worksheet.Application.ActiveCell.Offset[0, 9].Value = x.Desc(filename);
                                 worksheet.Application.ActiveCell.Offset[0, 10].Value = x.Subtotal(filename);
                                 worksheet.Application.ActiveCell.Offset[0, 11].Value = x.Total(filename);
-                                worksheet.Application.ActiveCell.Offset[0, 12].FormulaLocal = "=REDONDEAR(I" + count + "*K" + count + ",2)";
+                                worksheet.Application.ActiveCell.Offset[0, 12].FormulaLocal = "=REDONDEAR((K" + count + "-J" + count + ")*I" + count + ",2)";
                                 worksheet.Application.ActiveCell.Offset[0, 13].FormulaLocal = "=REDONDEAR(" + Numero(x.IvaTras16_3(filename)) + "*I" + count + ",2)";
                                 worksheet.Application.ActiveCell.Offset[0, 14].FormulaLocal = "=REDONDEAR(" + Numero(x.IepsTras_3(filename)) + "*I" + count + ",2)";
                                 worksheet.Application.ActiveCell.Offset[0, 15].FormulaLocal = "=REDONDEAR(" + Numero(x.Riva_3(filename)) + "*I" + count + ",2)";

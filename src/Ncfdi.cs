@@ -474,10 +474,9 @@ namespace RENRALIN
             {
                 XNamespace ns4 = "http://www.sat.gob.mx/cfd/4";
                 XDocument xmlDoc = XDocument.Load(ruta);
-                // Matches only entries whose TasaOCuota text is exactly "EXENTO", case-sensitive.
-                // Entries without a TasaOCuota attribute never match.
+                // An exempt transfer carries TipoFactor "Exento" and no TasaOCuota.
                 var xmlTraslados = from x in xmlDoc.Elements(ns4 + "Comprobante").Elements(ns4 + "Conceptos").Elements(ns4 + "Concepto").Elements(ns4 + "Impuestos").Elements(ns4 + "Traslados").Elements(ns4 + "Traslado")
-                                   where (string)x.Attribute("TasaOCuota") == "EXENTO" && (string)x.Attribute("Impuesto") == "002"
+                                   where (string)x.Attribute("TipoFactor") == "Exento" && (string)x.Attribute("Impuesto") == "002"
                                    select x.Attribute("Base").Value;
                 return (double)xmlTraslados.Sum(x => Convert.ToDouble(x));
             }
@@ -804,9 +803,9 @@ namespace RENRALIN
             {
                 XNamespace ns = "http://www.sat.gob.mx/cfd/3";
                 XDocument xmlDoc = XDocument.Load(ruta);
-                // As in Bte_4, only entries whose TasaOCuota text is exactly "EXENTO" are counted.
+                // As in Bte_4, an exempt transfer carries TipoFactor "Exento".
                 var xmlTraslados = from x in xmlDoc.Elements(ns + "Comprobante").Elements(ns + "Conceptos").Elements(ns + "Concepto").Elements(ns + "Impuestos").Elements(ns + "Traslados").Elements(ns + "Traslado")
-                                   where (string)x.Attribute("TasaOCuota") == "EXENTO" && (string)x.Attribute("Impuesto") == "002"
+                                   where (string)x.Attribute("TipoFactor") == "Exento" && (string)x.Attribute("Impuesto") == "002"
                                    select x.Attribute("Base").Value;
                 return (Double)xmlTraslados.Sum(x => Convert.ToDouble(x));
             }

@@ -327,7 +327,7 @@ namespace RENRALIN
                                       .Elements(comprobante + "Complemento")
                                       .Elements(pago20 + "Pagos")
                                       .Elements(pago20 + "Totales")
-                                      .Attributes("TotalTrasladosBaseExento").ElementAt(0).Value;
+                                      .Attributes("TotalTrasladosBaseIVAExento").ElementAt(0).Value;
 
                 return Convert.ToDouble(baseexenta);
             }
@@ -445,7 +445,7 @@ namespace RENRALIN
             // The root and Receptor must be in the version 3 namespace, or the sequence is empty
             // and ElementAt throws.
             XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
             XDocument xdoc = XDocument.Load(ruta);
 
             var rfcreceptor = xdoc.Elements(comprobante + "Comprobante")
@@ -461,7 +461,7 @@ namespace RENRALIN
         public string Rfcep_3(string ruta)
         {
             XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
             XDocument xdoc = XDocument.Load(ruta);
 
             var rfcemisor = xdoc.Elements(comprobante + "Comprobante")
@@ -478,7 +478,7 @@ namespace RENRALIN
         public string Fechaexpp_3(string ruta)
         {
             XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
             XDocument xdoc = XDocument.Load(ruta);
 
             // Fecha is an attribute of Comprobante itself, so no child element is walked.
@@ -489,7 +489,7 @@ namespace RENRALIN
         }
 
         /// <summary>
-        /// The complement path is expected in the Pagos20 namespace, even under a version 3 root.
+        /// The complement path is read in the Pagos 1.0 namespace that a version 3 CFDI carries.
         /// Any mismatch lands in the catch and returns "0".
         /// </summary>
         public string Fechapagop_3(string ruta)
@@ -497,7 +497,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var fechaPago = xdoc.Elements(comprobante + "Comprobante")
@@ -520,7 +520,7 @@ namespace RENRALIN
         public double Montop_3(string ruta)
         {
             XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
             XDocument xdoc = XDocument.Load(ruta);
 
             var monto = xdoc.Elements(comprobante + "Comprobante")
@@ -539,7 +539,7 @@ namespace RENRALIN
         public string Monedap_3(string ruta)
         {
             XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
             XDocument xdoc = XDocument.Load(ruta);
 
             var monedap = xdoc.Elements(comprobante + "Comprobante")
@@ -559,7 +559,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var tcambio = xdoc.Elements(comprobante + "Comprobante")
@@ -585,7 +585,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var base16 = xdoc.Elements(comprobante + "Comprobante")
@@ -607,7 +607,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var iva16 = xdoc.Elements(comprobante + "Comprobante")
@@ -629,7 +629,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var base8 = xdoc.Elements(comprobante + "Comprobante")
@@ -651,7 +651,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var iva8 = xdoc.Elements(comprobante + "Comprobante")
@@ -672,7 +672,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var base0 = xdoc.Elements(comprobante + "Comprobante")
@@ -694,14 +694,14 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
                 var baseexenta = xdoc.Elements(comprobante + "Comprobante")
                                       .Elements(comprobante + "Complemento")
                                       .Elements(pago20 + "Pagos")
                                       .Elements(pago20 + "Totales")
-                                      .Attributes("TotalTrasladosBaseExento").ElementAt(0).Value;
+                                      .Attributes("TotalTrasladosBaseIVAExento").ElementAt(0).Value;
 
                 return Convert.ToDouble(baseexenta);
             }
@@ -716,7 +716,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+            XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
             XDocument xdoc = XDocument.Load(ruta);
 
 
@@ -740,7 +740,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
 
@@ -764,7 +764,7 @@ namespace RENRALIN
             try
             {
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
                 XDocument xdoc = XDocument.Load(ruta);
 
 
@@ -827,7 +827,7 @@ namespace RENRALIN
 
 
                 XNamespace comprobante = @"http://www.sat.gob.mx/cfd/3";
-                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos20";
+                XNamespace pago20 = @"http://www.sat.gob.mx/Pagos";
 
                 XDocument xdoc = XDocument.Load(ruta);
 

@@ -260,21 +260,25 @@ namespace RENRALIN
             // 
             this.buttonExpedidos.Label = "Expedidos";
             this.buttonExpedidos.Name = "buttonExpedidos";
+            this.buttonExpedidos.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonExpedidos_Click);
             // 
             // buttonRecibidos
             // 
             this.buttonRecibidos.Label = "Recibidos";
             this.buttonRecibidos.Name = "buttonRecibidos";
+            this.buttonRecibidos.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonRecibidos_Click);
             // 
             // buttonCancelados
             // 
             this.buttonCancelados.Label = "Cancelados";
             this.buttonCancelados.Name = "buttonCancelados";
+            this.buttonCancelados.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCancelados_Click);
             // 
             // buttonNomina
             // 
             this.buttonNomina.Label = "Nomina";
             this.buttonNomina.Name = "buttonNomina";
+            this.buttonNomina.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonNomina_Click);
             // 
             // groupMensual
             // 

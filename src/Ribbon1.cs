@@ -145,5 +145,29 @@ namespace RENRALIN
             Globals.Hoja30.Activate();
             new Aux30().CargaTOPES();
         }
+
+        private void buttonExpedidos_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja2.Activate();
+            new Aux_cfdi().Control_Expedidos(openFileDialog1);
+        }
+
+        private void buttonRecibidos_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja3.Activate();
+            new Aux_cfdi().Control_Recibidos(openFileDialog1);
+        }
+
+        private void buttonCancelados_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja4.Activate();
+            new Aux_cfdi().Control_Cancelados(openFileDialog1);
+        }
+
+        private void buttonNomina_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja5.Activate();
+            new Aux_cfdi().Control_Nominas(openFileDialog1);
+        }
     }
 }
