@@ -4,6 +4,172 @@ namespace RENRALIN {
     internal partial class Aux8 {
         
         /// <summary>
+        /// Same layout as M8 and M11, for column K and month "9": the AF and AG helper cells use
+        /// row 10, and the running totals K10, K17 and K36 sum from column C through K.
+        /// </summary>
+        public void M9() {
+            string tPer;
+            tPer = Convert.ToString(((Microsoft.Office.Interop.Excel._Worksheet)(h1)).Range["C3"].Value);
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"I\")+SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"P\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + ",INICIO!$C$3 & \"09\",CFDIC!$G$2:$G$" + tReg.ToString()
+                        + ",\"I\",CFDIC!$Z$2:$Z$" + tReg.ToString() + ",\"PUE\")*-1";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K9"].FormulaLocal = "=K5+K6+K7-K8";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K10"].FormulaLocal = "=SUMA(C9:K9)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["AF10"].FormulaLocal = "=SI.ERROR(BUSCARV(AB10,AC2:AE6,3,VERDADERO),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["AG10"].FormulaLocal = "=(AB10*AF10)/100";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K11"].FormulaLocal = "=AF10";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K12"].FormulaLocal = "=AG10";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K13"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K14"].FormulaLocal = "=SI.ERROR(K12-K13,0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K15"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$H$5:$H$27,DYP!$C$5:$C$27,\"9\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K16"].FormulaLocal = "=K14-K15";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K17"].FormulaLocal = "=SUMA(C16:K16)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K20"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "09,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K21"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "09,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K22"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "09,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K23"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$S$2:$S$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "09,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K24"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "09,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K26"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K27"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K28"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$V$2:$V$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$V$2:$V$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$U$2:$U$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$U$2:$U$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K30"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K33"].FormulaLocal = "=K24-SUMA(K30:K32)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"9\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K35"].FormulaLocal = "=K33-K34";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K36"].FormulaLocal = "=SUMA(C35:K35)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K7:K8,K32"].Interior.Color = (object)(Microsoft.Office.Interop.Excel.XlRgbColor.rgbLightGreen);
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K7:K8,K32"].Font.Color = (object)(Microsoft.Office.Interop.Excel.XlRgbColor.rgbBlack);
+        }
+
+        /// <summary>
+        /// Same layout as M8 and M11, for column L and month "10": the AF and AG helper cells use
+        /// row 11, and the running totals L10, L17 and L36 sum from column C through L.
+        /// </summary>
+        public void M10() {
+            string tPer;
+            tPer = Convert.ToString(((Microsoft.Office.Interop.Excel._Worksheet)(h1)).Range["C3"].Value);
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"I\")+SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"P\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + ",INICIO!$C$3 & \"10\",CFDIC!$G$2:$G$" + tReg.ToString()
+                        + ",\"I\",CFDIC!$Z$2:$Z$" + tReg.ToString() + ",\"PUE\")*-1";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L9"].FormulaLocal = "=L5+L6+L7-L8";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L10"].FormulaLocal = "=SUMA(C9:L9)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["AF11"].FormulaLocal = "=SI.ERROR(BUSCARV(AB11,AC2:AE6,3,VERDADERO),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["AG11"].FormulaLocal = "=(AB11*AF11)/100";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L11"].FormulaLocal = "=AF11";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L12"].FormulaLocal = "=AG11";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L13"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L14"].FormulaLocal = "=SI.ERROR(L12-L13,0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L15"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$H$5:$H$27,DYP!$C$5:$C$27,\"10\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L16"].FormulaLocal = "=L14-L15";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L17"].FormulaLocal = "=SUMA(C16:L16)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L20"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "10,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L21"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "10,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L22"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "10,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L23"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$S$2:$S$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "10,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L24"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + tReg.ToString()
+                        + ",CFDIC!$Y$2:$Y$" + tReg.ToString() + "," + tPer + "10,CFDIC!$G$2:$G$" + tReg.ToString() + ",\"I\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L26"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L27"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L28"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$V$2:$V$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$V$2:$V$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$U$2:$U$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$U$2:$U$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L30"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg.ToString()
+                        + ",CFDIR!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString()
+                        + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L33"].FormulaLocal = "=L24-SUMA(L30:L32)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"10\"),0)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L35"].FormulaLocal = "=L33-L34";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L36"].FormulaLocal = "=SUMA(C35:L35)";
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L7:L8,L32"].Interior.Color = (object)(Microsoft.Office.Interop.Excel.XlRgbColor.rgbLightGreen);
+            ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L7:L8,L32"].Font.Color = (object)(Microsoft.Office.Interop.Excel.XlRgbColor.rgbBlack);
+        }
+
+        /// <summary>
         /// Writes column M (month 11) of the h8 worksheet, which M12 mirrors for column N with
         /// "12". Every CFDIE, CFDIC and CFDIR range runs from row 2 to row tReg, so tReg must
         /// already hold the last data row; if it is smaller than 2, the ranges turn upside down and

@@ -5,7 +5,7 @@ namespace RENRALIN
 {
     partial class Aux10
     {
-        public void CM11()
+        public void M11()
         {
             string cuentaI = Convert.ToString(h1.Range["C3"].Value);
             // FormulaLocal takes Spanish function names and commas between arguments, so these

@@ -88,9 +88,8 @@ namespace RENRALIN
             h10.Range["N5,N14,N37,N43"].Interior.Color = Excel.XlRgbColor.rgbLightGray;
         }
         /// <summary>
-        /// Fills Q (paid) and R (VAT) for each supplier row from 5 up to, but not including, the
-        /// last non-empty P row found from nReg1 upward. The last supplier row is therefore never
-        /// filled. If that last row is at or above 5, the loop does nothing.
+        /// Fills Q (paid) and R (VAT) for each supplier row from 5 through the last non-empty P
+        /// row found from nReg1 upward. If that last row is above 5, the loop does nothing.
         /// </summary>
         public void DIOTM1()
         {
@@ -98,7 +97,7 @@ namespace RENRALIN
             // when this is called decides which P column is searched.
             var ultimareg = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[Excel.XlDirection.xlUp];
             ultimareg[1].Select();
-            for (int i = 5; i < ultimareg.Row; i++)
+            for (int i = 5; i <= ultimareg.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 // R1 is the month number that every formula reads as $R$1. It must be set before
@@ -117,7 +116,7 @@ namespace RENRALIN
         {
             var ultimareg = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[Excel.XlDirection.xlUp];
             ultimareg[1].Select();
-            for (int i = 5; i < ultimareg.Row; i++)
+            for (int i = 5; i <= ultimareg.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 2;
@@ -129,7 +128,7 @@ namespace RENRALIN
         {
             var ultimareg = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[Excel.XlDirection.xlUp];
             ultimareg[1].Select();
-            for (int i = 5; i < ultimareg.Row; i++)
+            for (int i = 5; i <= ultimareg.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 3;
@@ -141,7 +140,7 @@ namespace RENRALIN
         {
             var ultimareg = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[Excel.XlDirection.xlUp];
             ultimareg[1].Select();
-            for (int i = 5; i < ultimareg.Row; i++)
+            for (int i = 5; i <= ultimareg.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 4;

@@ -17,10 +17,10 @@ namespace RENRALIN
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
 
-            // Rows 5 up to but not including dato.Row get formulas; the last supplier row found by
-            // End(xlUp) is not written. If column P has nothing below row 5, dato.Row is 5 or less
-            // and the loop writes nothing.
-            for (int i = 5; i < dato.Row; i++)
+            // Rows 5 through dato.Row get formulas, the last supplier row found by End(xlUp)
+            // included. If column P has nothing from row 5 down, dato.Row is above 5 and the loop
+            // writes nothing.
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 // R1 holds the month the formulas filter on; this method writes 5 and the others
@@ -48,7 +48,7 @@ namespace RENRALIN
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
 
-            for (int i = 5; i < dato.Row; i++)
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 6;
@@ -67,7 +67,7 @@ namespace RENRALIN
         {
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
-            for (int i = 5; i < dato.Row; i++)
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value=7;
@@ -87,7 +87,7 @@ namespace RENRALIN
         {
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
-            for (int i = 5; i < dato.Row; i++)
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 8;
@@ -105,7 +105,7 @@ namespace RENRALIN
         {
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
-            for (int i = 5; i < dato.Row; i++)
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 9;
@@ -124,7 +124,7 @@ namespace RENRALIN
         {
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
-            for (int i = 5; i < dato.Row; i++)
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 10;
@@ -142,7 +142,7 @@ namespace RENRALIN
         {
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
-            for (int i = 5; i < dato.Row; i++)
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 11;
@@ -161,7 +161,7 @@ namespace RENRALIN
         {
             var dato = Globals.ThisWorkbook.Application.Range["P" + nReg1.ToString()].End[XlDirection.xlUp];
             dato[1].Select();
-            for (int i = 5; i < dato.Row; i++)
+            for (int i = 5; i <= dato.Row; i++)
             {
                 h10.Range["Q4"].Activate();
                 h10.Range["R1"].Value = 12;

@@ -84,9 +84,9 @@ namespace RENRALIN
             h26.Range["E23"].FormulaLocal = "=E24-SUMA(E17:E22)";
             h26.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + cn + ",CFDIN!AM2:AM" + cn + ",12)";
             h26.Range["E24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + cn + ",CFDIN!AM2:AM" + cn + ",\">0\",CFDIN!AM2:AM" + cn + ",\"<13\")";
-            // F26 picks a ratio from two cells on COBRADOS: 0.53 when B26 >= B27, otherwise 0.47.
+            // F26 picks a ratio from this sheet's B26 and B27: 0.53 when B26 >= B27, otherwise 0.47.
             // Example: yearly F14 of 100,000 gives F27 = 53,000 and F28 = 47,000 when B26 >= B27.
-            h26.Range["F26"].FormulaLocal = "=SI(COBRADOS!B26 >= COBRADOS!B27, 0.53, 0.47)";
+            h26.Range["F26"].FormulaLocal = "=SI(B26 >= B27, 0.53, 0.47)";
             // SI.ERROR turns an error in F14 or F26 into 0 rather than spreading it to F28.
             h26.Range["F27"].FormulaLocal = "=SI.ERROR(F14*F26,0)";
             // Since F26 only yields 0.53 or 0.47, the zero branch applies only when F26 has been

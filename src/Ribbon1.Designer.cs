@@ -323,21 +323,25 @@ namespace RENRALIN
             // 
             this.buttonCalculaNOMINAS.Label = "Calcular NOMINAS";
             this.buttonCalculaNOMINAS.Name = "buttonCalculaNOMINAS";
+            this.buttonCalculaNOMINAS.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCalculaNOMINAS_Click);
             // 
             // buttonCalculaRESICO
             // 
             this.buttonCalculaRESICO.Label = "Calcular RESICO";
             this.buttonCalculaRESICO.Name = "buttonCalculaRESICO";
+            this.buttonCalculaRESICO.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCalculaRESICO_Click);
             // 
             // buttonCalculaEMPYPROF
             // 
             this.buttonCalculaEMPYPROF.Label = "Calcular EMPYPROF";
             this.buttonCalculaEMPYPROF.Name = "buttonCalculaEMPYPROF";
+            this.buttonCalculaEMPYPROF.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonCalculaEMPYPROF_Click);
             // 
             // buttonDIOT
             // 
             this.buttonDIOT.Label = "DIOT";
             this.buttonDIOT.Name = "buttonDIOT";
+            this.buttonDIOT.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.buttonDIOT_Click);
             // 
             // openFileDialog1
             // 

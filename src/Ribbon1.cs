@@ -169,5 +169,36 @@ namespace RENRALIN
             Globals.Hoja5.Activate();
             new Aux_cfdi().Control_Nominas(openFileDialog1);
         }
+
+        private void buttonCalculaNOMINAS_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja26.Activate();
+            Mes(new Aux26(), "M");
+        }
+
+        private void buttonCalculaRESICO_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja8.Activate();
+            Mes(new Aux8(), "M");
+        }
+
+        private void buttonCalculaEMPYPROF_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja10.Activate();
+            Mes(new Aux10(), "M");
+        }
+
+        private void buttonDIOT_Click(object sender, RibbonControlEventArgs e)
+        {
+            Globals.Hoja10.Activate();
+            Mes(new Aux10(), "DIOTM");
+        }
+
+        // Corre el método del mes que da la lista Mes: M1 … M12 o DIOTM1 … DIOTM12.
+        private void Mes(object aux, string metodo)
+        {
+            var n = dropDownMes.Items.IndexOf(dropDownMes.SelectedItem) + 1;
+            aux.GetType().GetMethod(metodo + n).Invoke(aux, null);
+        }
     }
 }

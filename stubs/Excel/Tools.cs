@@ -185,6 +185,8 @@ namespace Microsoft.Office.Tools.Ribbon
     public class RibbonDropDown : RibbonControl
     {
         public IList<RibbonDropDownItem> Items { get; } = new List<RibbonDropDownItem>();
-        public RibbonDropDownItem SelectedItem { get; set; }
+        private RibbonDropDownItem selected;
+        /// <summary>The first item until another is picked.</summary>
+        public RibbonDropDownItem SelectedItem { get => selected ?? Items.FirstOrDefault(); set => selected = value; }
     }
 }
