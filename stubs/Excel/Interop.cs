@@ -175,8 +175,6 @@ namespace Microsoft.Office.Interop.Excel
         public Range Columns => this;
         public Range Cells => this;
         public Range EntireRow => new Range(Sheet, Areas.Select(a => new Area(a.R1, 1, a.R2, Worksheet.MaxColumn)).ToArray());
-        public Application Application => Sheet.Application;
-        public Worksheet Worksheet => Sheet;
 
         /// <summary>Range[address], Range[address, Missing], Range[cell1, cell2]; Cells[row, column] from the first cell.</summary>
         public Range this[object RowIndex, object ColumnIndex = null]

@@ -110,7 +110,6 @@ namespace Microsoft.Office.Tools.Excel
             : base(factory, serviceProvider, primaryCookie, identifier) { }
 
         private XL.Worksheet Inner => Application.Sheets.Items.First(h => h.CodeName == PrimaryCookie);
-        public string Name => Inner.Name;
         public void Activate() => Inner.Activate();
     }
 }
