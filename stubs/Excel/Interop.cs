@@ -223,7 +223,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public object get_Value(object RangeValueDataType = null)
         {
-            if (First.R1 == First.R2 && First.C1 == First.C2) return Sheet.Get(First.R1, First.C1, "Value");
+            if (First.R1 == First.R2 && First.C1 == First.C2) return Get("Value");
             var valores = (object[,])Array.CreateInstance(typeof(object), new[] { First.R2 - First.R1 + 1, First.C2 - First.C1 + 1 }, new[] { 1, 1 });
             foreach (var (r, c) in First.Cells()) valores[r - First.R1 + 1, c - First.C1 + 1] = Sheet.Get(r, c, "Value");
             return valores;
@@ -251,7 +251,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public object Formula
         {
-            get => Sheet.Get(First.R1, First.C1, "Formula") ?? Convert.ToString(Sheet.Get(First.R1, First.C1, "Value"), CultureInfo.InvariantCulture);
+            get => Get("Formula") ?? Convert.ToString(Get("Value"), CultureInfo.InvariantCulture);
             set => set_Value(null, value);
         }
 
