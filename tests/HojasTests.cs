@@ -71,11 +71,17 @@ namespace RENRALIN.Tests
         public void RENTAS_turns_its_formulas_into_values()
         {
             var libro = Anfitrion.Abre();
-            libro.Type("RENTAS!BF2", "=VIEJA");
+            libro.Type("CAT2!C7", "1500");
+            libro.Type("RENTAS!G3", "ARRENDAMIENTO");
+            libro.Type("INICIO!M2", "XAXX010101000");
+            libro.Type("INICIO!C2", "2026");
             libro.Click("RENTAS");
-            Assert.Equal("", libro.Celda("RENTAS", "BF2"));
-            Assert.Equal("", libro.Celda("RENTAS", "BJ2"));
-            Assert.Equal(62, libro.Application.Selection.Column);
+            Assert.Equal(1500d, libro.Sheet("RENTAS").Range["BF2"].Value);
+            Assert.Equal(1500d, libro.Sheet("RENTAS").Range["BF5001"].Value);
+            Assert.Equal("ARRENDAMIENTO", libro.Sheet("RENTAS").Range["BG2"].Value);
+            Assert.Equal("XAXX0101010002026", libro.Sheet("RENTAS").Range["BJ2"].Value);
+            Assert.Equal("", libro.Celda("RENTAS", "BJ3"));
+            Assert.Equal("1500", libro.Celda("RENTAS", "BF2"));
         }
 
         [Fact]

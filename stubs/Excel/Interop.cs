@@ -1,6 +1,7 @@
 // Stand-in for Excel's object model (Microsoft.Office.Interop.Excel), which can't be had here.
 // One workbook kept in memory, with only the members RENRALIN calls, shaped as it calls them.
-// Formulas are kept as the text written and never evaluated: a formula cell has no value.
+// Formulas are kept as the text written and never evaluated: a formula cell has no value. The one
+// exception is PasteSpecial(xlPasteValues) of a formula made only of cell references, alone or joined with "&".
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -314,9 +315,32 @@ namespace Microsoft.Office.Interop.Excel
 
         public void PasteSpecial(XlPasteType Paste)
         {
-            var origen = Sheet.Application.Clipboard.First;
-            var valores = origen.Cells().Select(k => (k.Item1 - origen.R1, k.Item2 - origen.C1, Sheet.Application.Clipboard.Sheet.Get(k.Item1, k.Item2, "Value"))).ToList();
-            foreach (var (dr, dc, v) in valores) Cell(First.R1 + dr, First.C1 + dc).set_Value(null, v);
+            var copia = Sheet.Application.Clipboard;
+            var origen = copia.First;
+            var valores = origen.Cells().Select(k => (k.Item1 - origen.R1, k.Item2 - origen.C1, copia.Sheet.Get(k.Item1, k.Item2, "Value") ?? Referencias(copia.Sheet, copia.Sheet.Get(k.Item1, k.Item2, "Formula") as string))).ToList();
+            foreach (var (dr, dc, v) in valores)
+            {
+                var celda = Cell(First.R1 + dr, First.C1 + dc);
+                celda.Set("Value", v);
+                celda.Set("Formula", null);
+            }
+        }
+
+        private static readonly Regex Referencia = new Regex(@"^(?:([A-Za-z0-9_]+)!)?(\$?[A-Za-z]{1,3}\$?\d+)$");
+
+        /// <summary>
+        /// What Excel gives a formula made only of cell references (a sheet's own when it names none), alone
+        /// or joined with "&": the value (0 for an empty cell) or the values joined as text. Null for any
+        /// other formula, or one that reads a formula cell, as no formula is evaluated.
+        /// </summary>
+        private static object Referencias(Worksheet hoja, string formula)
+        {
+            if (formula == null) return null;
+            var celdas = formula.Substring(1).Split('&').Select(p => Referencia.Match(p.Trim())).Select(m =>
+                !m.Success ? null : m.Groups[1].Success ? hoja.Application.Sheets.Items.FirstOrDefault(h => h.Name == m.Groups[1].Value)?.Range[m.Groups[2].Value] : hoja.Range[m.Groups[2].Value]).ToList();
+            if (celdas.Any(c => c == null || c.Get("Formula") != null)) return null;
+            var valores = celdas.Select(c => c.Get("Value")).ToList();
+            return valores.Count == 1 ? valores[0] ?? 0d : string.Concat(valores.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));
         }
 
         /// <summary>Deletes the rows of the range; the rows below move up.</summary>
