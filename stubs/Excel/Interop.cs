@@ -330,7 +330,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// What Excel gives a formula made only of cell references (a sheet's own when it names none), alone
-        /// or joined with "&": the value (0 for an empty cell) or the values joined as text. Null for any
+        /// or joined with "&amp;": the value (0 for an empty cell) or the values joined as text. Null for any
         /// other formula, or one that reads a formula cell, as no formula is evaluated.
         /// </summary>
         private static object Referencias(Worksheet hoja, string formula)
