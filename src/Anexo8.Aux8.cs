@@ -76,8 +76,8 @@ namespace RENRALIN {
                         + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString()
                         + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString()
-                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
-                        + ",\"9\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"9\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K33"].FormulaLocal = "=K24-SUMA(K30:K32)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"9\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["K35"].FormulaLocal = "=K33-K34";
@@ -159,8 +159,8 @@ namespace RENRALIN {
                         + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString()
                         + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString()
-                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
-                        + ",\"10\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"10\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L33"].FormulaLocal = "=L24-SUMA(L30:L32)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"10\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["L35"].FormulaLocal = "=L33-L34";
@@ -251,8 +251,8 @@ namespace RENRALIN {
                         + ",\"11\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["M31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString()
                         + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"11\",CFDIE!$G$2:$G$" + tReg.ToString()
-                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
-                        + ",\"11\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"11\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["M33"].FormulaLocal = "=M24-SUMA(M30:M32)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["M34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"11\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["M35"].FormulaLocal = "=M33-M34";
@@ -337,8 +337,8 @@ namespace RENRALIN {
                         + ",\"12\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["N31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString()
                         + ",CFDIE!$L$2:$L$" + tReg.ToString() + ",\"12\",CFDIE!$G$2:$G$" + tReg.ToString()
-                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg.ToString() + ",CFDIR!$L$2:$L$" + tReg.ToString()
-                        + ",\"12\",CFDIR!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
+                        + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg.ToString() + ",CFDIE!$L$2:$L$" + tReg.ToString()
+                        + ",\"12\",CFDIE!$G$2:$G$" + tReg.ToString() + ",\"E\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["N33"].FormulaLocal = "=N24-SUMA(N30:N32)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["N34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"12\"),0)";
             ((Microsoft.Office.Interop.Excel._Worksheet)(h8)).Range["N35"].FormulaLocal = "=N33-N34";
