@@ -62,7 +62,7 @@ namespace RENRALIN
             h10.Range["H27"].FormulaLocal = "=AH7";
             // The label shows the effective rate as tax over profit; a zero profit makes the
             // division fail and shows 0.
-            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(H27/H26,2),0) & \" % )\"";
+            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(H27/H26*100,2),0) & \" % )\"";
 
             h10.Range["H29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"I\"),0)";
             h10.Range["H30"].FormulaLocal = "=SUMA(C29:H29)";
