@@ -81,7 +81,7 @@ namespace RENRALIN
 
             // The monthly input cells stay editable once the sheet is protected; everything else
             // keeps Excel's default lock.
-            wsh.Range["B5:L16"].Locked = false;
+            wsh.Range["B5:P16"].Locked = false;
 
             // Hides the total formulas when the sheet is protected.
             wsh.Range["H2:J2,D3,D3:M3,B4"].FormulaHidden = true;
