@@ -19,11 +19,9 @@ namespace RENRALIN
             //***************OBTIENE VR DE CONFIGURACION**********
             int topecfdip = Variables.CFDI.TopeCFDI;
             //******************************************************************************
-            wsh.Columns["D:D,AA:AA,AB1"].NumberFormat = "@";
-            // Columns[...] is used here where the CFDIE version uses Range[...] with the same
-            // addresses; the formats are meant to match between the two sheets.
-            wsh.Columns["B:B,Z:Z"].NumberFormat = "dd/MM/yyyy";
-            wsh.Columns["J:J,M:X"].NumberFormat = "#,###.00";
+            wsh.Range["D:D,AA:AA,AB1"].NumberFormat = "@";
+            wsh.Range["B:B,Z:Z"].NumberFormat = "dd/MM/yyyy";
+            wsh.Range["J:J,M:X"].NumberFormat = "#,###.00";
             wsh.Columns["L:L"].NumberFormat = "#0";
             wsh.Columns["I:I"].NumberFormat = "#0.0000";
 
@@ -68,11 +66,11 @@ namespace RENRALIN
 
             // The column widths must stay in step with the CFDIE sheet so that both layouts line
             // up.
-            wsh.Columns["G:H,I:I,L:L"].ColumnWidth = 8;
-            wsh.Columns["D:D,K:K"].ColumnWidth = 10;
-            wsh.Columns["A:A,E:E,J:J,M:Y"].ColumnWidth = 14;
-            wsh.Columns["B:B,Z:Z"].ColumnWidth = 19;
-            wsh.Columns["C:C,F:F"].ColumnWidth = 40;
+            wsh.Range["G:H,I:I,L:L"].ColumnWidth = 8;
+            wsh.Range["D:D,K:K"].ColumnWidth = 10;
+            wsh.Range["A:A,E:E,J:J,M:Y"].ColumnWidth = 14;
+            wsh.Range["B:B,Z:Z"].ColumnWidth = 19;
+            wsh.Range["C:C,F:F"].ColumnWidth = 40;
 
             wsh.Range["A1:AF1"].Interior.Color = _Excel.XlRgbColor.rgbLightGray;
             wsh.Range["A1:AF1"].Font.Color = _Excel.XlRgbColor.rgbBlack;
