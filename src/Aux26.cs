@@ -59,9 +59,8 @@ namespace RENRALIN
             h26.Range["A13"].Value2 = "Demas Percepciones";
             h26.Range["B13"].FormulaLocal = "-";
             h26.Range["A14"].Value2 = "Total Percepciones";
-            // FormulaLocal with a lone "=" is read in the user's locale; B24 puts the same marker
-            // in through Value2.
-            h26.Range["B14"].FormulaLocal = "=";
+            // The leading apostrophe stores the lone "=" marker as text, here and in B24.
+            h26.Range["B14"].Value2 = "'=";
             h26.Range["A15"].Value2 = "Subsidio Aplicado";
             h26.Range["B15"].Value2 = "-";
 
@@ -82,7 +81,7 @@ namespace RENRALIN
             h26.Range["A23"].Value2 = "Demas Deducciones";
             h26.Range["B23"].Value2 = "-";
             h26.Range["A24"].Value2 = "Total Deducciones";
-            h26.Range["B24"].Value2 = "=";
+            h26.Range["B24"].Value2 = "'=";
 
             h26.Range["D25"].Value2 = "CALCULO DE DEDUCIBILIDAD ANUAL ISR";
             h26.Range["A26"].Value2 = "COCIENTE DEL EJERCICIO ACT";

@@ -230,7 +230,7 @@ namespace Microsoft.Office.Interop.Excel
             return valores;
         }
 
-        /// <summary>Writes as typing does: text starting with "=" is a formula, text that reads as a number is a number unless the cell is formatted as text.</summary>
+        /// <summary>Writes as typing does: a leading apostrophe marks text and is dropped, text starting with "=" is a formula, text that reads as a number is a number unless the cell is formatted as text.</summary>
         public void set_Value(object RangeValueDataType, object value)
         {
             foreach (var a in Areas)
@@ -240,7 +240,8 @@ namespace Microsoft.Office.Interop.Excel
                     string formula = null;
                     if (v is string s)
                     {
-                        if (s.StartsWith("=")) { formula = s; v = null; }
+                        if (s.StartsWith("'")) v = s.Substring(1);
+                        else if (s.StartsWith("=")) { formula = s; v = null; }
                         else if (s.Length == 0) v = null;
                         else if (!Equals(Sheet.Get(r, c, "NumberFormat"), "@") && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) v = d;
                     }
