@@ -173,8 +173,8 @@ namespace RENRALIN {
             ((Excel._Worksheet)h8).Range["C27"].Value = "''" + cat7118;
             string cat7119 = (string)((Excel._Worksheet)h1).Range["H12"].Value;
             ((Excel._Worksheet)h8).Range["C28"].Value = "''" + cat7119;
-            // F12 is read again here, so C29 receives the same text as C20.
-            string cat7120 = (string)((Excel._Worksheet)h1).Range["F12"].Value;
+            // G11 labels row 29.
+            string cat7120 = (string)((Excel._Worksheet)h1).Range["G11"].Value;
             ((Excel._Worksheet)h8).Range["C29"].Value = "''" + cat7120;
             // G12 labels row 30, which is subtracted along with rows 31 and 32 in row 33.
             string cat7121 = (string)((Excel._Worksheet)h1).Range["G12"].Value;
