@@ -114,7 +114,7 @@ namespace RENRALIN
 
             // Merging joins each listed block into one cell that keeps its top-left value, so the
             // titles written above remain visible.
-            h6.get_Range("A1:F1,C2:F2,D25:F25,D26:E26,D27:E27,D28:E28,D29:E29,D30:E30,A31:F31").MergeCells = true;
+            h6.get_Range("A1:F1,C2:F2,D25:F25,D26:E26,D27:E27,D28:E28,D30:E30,A31:F31").MergeCells = true;
 
             h6.get_Range("A1,C3,E3,A4:F4,A16,B:B,D25,A2,A30,E29").HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
             h6.get_Range("E29,B2").VerticalAlignment = Excel.XlHAlign.xlHAlignCenter;
@@ -128,9 +128,10 @@ namespace RENRALIN
             // FormulaHidden and Locked only take effect once the sheet is protected; until then
             // every cell can still be edited.
             h6.get_Range("A2,A3,B3,C5:F24,B26,F26:F28,F30,C29:C30").FormulaHidden = true;
-            // B27 and F29, shaded green above, stay editable together with column G and H3 so the
-            // user can type in the prior-year quotient and the adjustment.
-            h6.get_Range("G1:G31,H3,B27,F29").Locked = false;
+            // B27 and F29, shaded green above, stay editable together with column G, H3 and E29 so
+            // the user can type in the prior-year quotient, the adjustment and the "SOLO AJUSTE"
+            // switch.
+            h6.get_Range("G1:G31,H3,B27,F29,E29").Locked = false;
 
         }
 
