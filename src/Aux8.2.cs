@@ -67,10 +67,9 @@ namespace RENRALIN
                 "SUMAR.SI.CONJUNTO(CFDIR!$U$2:$U$" + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"1\",CFDIR!$G$2:$G$" + tReg + ",\"E\"),0)";
             h8.Cells[30, 3].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"1\",CFDIR!$G$2:$G$" + tReg + ",\"<>E\")-" +
                 "SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"1\",CFDIR!$G$2:$G$" + tReg + ",\"E\"),0)";
-            // The positive part of this cell comes from CFDIE, while the subtracted part comes
-            // from CFDIR.
+            // Row 31 nets CFDIE column R, the VAT that clients withheld.
             h8.Cells[31, 3].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"1\",CFDIE!$G$2:$G$" + tReg + ",\"<>E\")-" +
-                "SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"1\",CFDIR!$G$2:$G$" + tReg + ",\"E\"),0)";
+                "SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"1\",CFDIE!$G$2:$G$" + tReg + ",\"E\"),0)";
 
             // C32 is a hand-filled cell, so whatever the user types there reduces C33.
             h8.Cells[33, 3].FormulaLocal = "=C24-SUMA(C30:C32)";
@@ -140,7 +139,7 @@ namespace RENRALIN
             h8.Cells[30, 4].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"2\",CFDIR!$G$2:$G$" + tReg + ",\"<>E\")-" +
                 "SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"2\",CFDIR!$G$2:$G$" + tReg + ",\"E\"),0)";
             h8.Cells[31, 4].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"2\",CFDIE!$G$2:$G$" + tReg + ",\"<>E\")-" +
-                "SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"2\",CFDIR!$G$2:$G$" + tReg + ",\"E\"),0)";
+                "SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"2\",CFDIE!$G$2:$G$" + tReg + ",\"E\"),0)";
 
             h8.Cells[33, 4].FormulaLocal = "=D24-SUMA(D30:D32)";
             h8.Cells[34, 4].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"2\"),0)";

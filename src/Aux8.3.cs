@@ -106,11 +106,10 @@ namespace RENRALIN
                 + "\"3\",CFDIR!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + Convert.ToString(tReg) + ",CFDIR!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIR!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\"),0)";
 
-            // The first term reads CFDIE column R, while the subtracted term reads CFDIR column R.
-            // So this row mixes two sheets, unlike the rows above it.
+            // Both terms read CFDIE column R, the VAT that clients withheld.
             h8.get_Range("E31").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
-                + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + Convert.ToString(tReg) + ",CFDIR!$L$2:$L$" + Convert.ToString(tReg) + ","
-                + "\"3\",CFDIR!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\"),0)";
+                + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
+                + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\"),0)";
 
             // Row 32 is typed in by hand, and it is subtracted here together with the formula rows
             // 30 and 31.
@@ -196,10 +195,10 @@ namespace RENRALIN
                 + "\"4\",CFDIR!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$P$2:$P$" + Convert.ToString(tReg) + ",CFDIR!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIR!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\"),0)";
 
-            // As in E31, the first term is taken from CFDIE and the subtracted term from CFDIR.
+            // As in E31, both terms are taken from CFDIE.
             h8.get_Range("F31").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
-                + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$" + Convert.ToString(tReg) + ",CFDIR!$L$2:$L$" + Convert.ToString(tReg) + ","
-                + "\"4\",CFDIR!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\"),0)";
+                + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
+                + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\"),0)";
 
             h8.get_Range("F33").FormulaLocal = "=F24-SUMA(F30:F32)";
             h8.get_Range("F34").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"4\"),0)";

@@ -114,8 +114,8 @@ namespace RENRALIN {
                                                                + ",\"E\"),0)";
             ((Excel._Worksheet)h8).Range["I31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg + ",CFDIE!$L$2:$L$"
                                                                + tReg + ",\"7\",CFDIE!$G$2:$G$"
-                                                               + tReg + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$"
-                                                               + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"7\",CFDIR!$G$2:$G$" + tReg
+                                                               + tReg + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$"
+                                                               + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"7\",CFDIE!$G$2:$G$" + tReg
                                                                + ",\"E\"),0)";
             ((Excel._Worksheet)h8).Range["I33"].FormulaLocal = "=I24-SUMA(I30:I32)";
             ((Excel._Worksheet)h8).Range["I34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"7\"),0)";
@@ -179,8 +179,7 @@ namespace RENRALIN {
             // G12 labels row 30, which is subtracted along with rows 31 and 32 in row 33.
             string cat7121 = (string)((Excel._Worksheet)h1).Range["G12"].Value;
             ((Excel._Worksheet)h8).Range["C30"].Value = "''" + cat7121;
-            // F13 labels row 31. Row 31 takes its "<>E" part from CFDIE but its "E" part from
-            // CFDIR.
+            // F13 labels row 31, which nets CFDIE rows.
             string cat7122 = (string)((Excel._Worksheet)h1).Range["F13"].Value;
             ((Excel._Worksheet)h8).Range["C31"].Value = "''" + cat7122;
         }
@@ -296,8 +295,8 @@ namespace RENRALIN {
                                                                + ",\"E\"),0)";
             ((Excel._Worksheet)h8).Range["J31"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$" + tReg + ",CFDIE!$L$2:$L$"
                                                                + tReg + ",\"8\",CFDIE!$G$2:$G$"
-                                                               + tReg + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$R$2:$R$"
-                                                               + tReg + ",CFDIR!$L$2:$L$" + tReg + ",\"8\",CFDIR!$G$2:$G$" + tReg
+                                                               + tReg + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$R$2:$R$"
+                                                               + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"8\",CFDIE!$G$2:$G$" + tReg
                                                                + ",\"E\"),0)";
             ((Excel._Worksheet)h8).Range["J33"].FormulaLocal = "=J24-SUMA(J30:J32)";
             ((Excel._Worksheet)h8).Range["J34"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(DYP!$K$5:$K$27,DYP!$C$5:$C$27,\"8\"),0)";
