@@ -90,7 +90,7 @@ namespace RENRALIN
 
             h10.Range["L42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")"
                 + "-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")"
-                + "-SUMAR.SI.CONJUNTO(CFDIC!$P$2:$P$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + nCve + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
+                + "-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + nCve + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
             h10.Range["L43"].FormulaLocal = "=L24";
             h10.Range["L44"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"E\"" + "),0)";
             h10.Range["L45"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"E\"" + "),0)";

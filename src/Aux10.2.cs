@@ -89,7 +89,7 @@ namespace RENRALIN
             h10.Range["C41"].FormulaLocal = "=C37-C38-C39-C40";
 
             //Calcula sueldo asimilado y salarios
-            h10.Range["C42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$P$2:$P$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + t1 + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
+            h10.Range["C42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$N$2:$N$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + t1 + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
 
             //Calcula ingresos gravados
             h10.Range["C43"].FormulaLocal = "=C24";

@@ -204,7 +204,7 @@ namespace RENRALIN
 				this.nReg1.ToString(),
 				",\"8\",CFDIE!$G$2:$G$",
 				this.nReg1.ToString(),
-				",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$P$2:$P$",
+				",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$",
 				this.nReg1.ToString(),
 				",CFDIC!$Y$2:$Y$",
 				this.nReg1.ToString(),

@@ -85,7 +85,7 @@ namespace RENRALIN
                 .Range["E41"].FormulaLocal = "=E37-E38-E39-E40";
             ((Excel._Worksheet)h10)
                 .Range["E42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"3\",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""<>E"") - SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1.ToString()
-                + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - SUMAR.SI.CONJUNTO(CFDIC!$P$2:$P$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + cFecha +
+                + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + cFecha +
                                      @"& ""03"",CFDIC!$G$2:$G$" + nReg1.ToString()
                                      + @", ""=I"")" + @",0)";
             ((Excel._Worksheet)h10).Range["E43"].FormulaLocal = "=E24";
