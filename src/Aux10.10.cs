@@ -69,7 +69,7 @@ namespace RENRALIN
 
             h10.Range["L27"].FormulaLocal = "=AH11";
             // If L26 is 0, the division fails and SI.ERROR shows 0.
-            h10.Range["B27"].FormulaLocal = @"=" + "\"IMPUESTO CALCULADO   (\"" + " &" + " SI.ERROR(DECIMAL(L27/L26,2),0)" + " & " + "\" % )\"";
+            h10.Range["B27"].FormulaLocal = @"=" + "\"IMPUESTO CALCULADO   (\"" + " &" + " SI.ERROR(DECIMAL(L27/L26*100,2),0)" + " & " + "\" % )\"";
 
             h10.Range["L29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"I\"" + "),0)";
 

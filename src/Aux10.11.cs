@@ -42,7 +42,7 @@ namespace RENRALIN
             h10.Range["AH12"].FormulaLocal = "=SI(AF12+AG12>0,AF12+AG12,0)";
             h10.Range["M27"].FormulaLocal = "=AH12";
             // The effective rate label shows 0 instead of an error when M26 is zero.
-            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(M27/M26,2),0) & \" % )\"";
+            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(M27/M26*100,2),0) & \" % )\"";
             h10.Range["M29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"11\",CFDIE!$G$2:$G$" + nReg1.ToString() + ",\"I\"),0)";
             h10.Range["M30"].FormulaLocal = "=SUMA(C29:M29)";
             h10.Range["M31"].FormulaLocal = "=SI(M27-M28-M30<0,0,M27-M28-M30)";

@@ -53,8 +53,8 @@ namespace RENRALIN
             // The total of AF13 and AG13 is floored at zero. N27 then takes this value.
             h10.Range["AH13"].FormulaLocal = "=SI(AF13+AG13>0,AF13+AG13,0)";
             h10.Range["N27"].FormulaLocal = "=AH13";
-            // DECIMAL(N27/N26,2) fails when N26 is 0, and the label then shows 0.
-            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(N27/N26,2),0) & \" % )\"";
+            // DECIMAL(N27/N26*100,2) fails when N26 is 0, and the label then shows 0.
+            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(N27/N26*100,2),0) & \" % )\"";
             h10.Range["N29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"12\",CFDIE!$G$2:$G$" + nReg1.ToString() + ",\"I\"),0)";
             h10.Range["N30"].FormulaLocal = "=SUMA(C29:N29)";
             h10.Range["N31"].FormulaLocal = "=SI(N27-N28-N30<0,0,N27-N28-N30)";

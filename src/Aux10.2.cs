@@ -63,7 +63,7 @@ namespace RENRALIN
             h10.Range["C27"].FormulaLocal = "=AH2";
             // The label shows the effective rate C27/C26, and SI.ERROR turns a zero C26 into 0
             // instead of #DIV/0!.
-            h10.Range["B27"].FormulaLocal = "=" + @"""IMPUESTO CALCULADO   (""" + " & SI.ERROR(DECIMAL(C27/C26,2),0) & " + @""" % )""";
+            h10.Range["B27"].FormulaLocal = "=" + @"""IMPUESTO CALCULADO   (""" + " & SI.ERROR(DECIMAL(C27/C26*100,2),0) & " + @""" % )""";
 
             //Calcula pagos provisionales menos retenciones del periodo        
             h10.Range["C29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$S$2:$S$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""I""" + "),0)";

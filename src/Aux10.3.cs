@@ -49,7 +49,7 @@ namespace RENRALIN
             h10.Range["D27"].FormulaLocal = "=AH3";
             // The rate shown is tax over base; a zero base raises a division error that SI.ERROR
             // turns into 0.
-            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(D27/D26,2),0) & \" % )\"";
+            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(D27/D26*100,2),0) & \" % )\"";
             // Each block adds the rows whose type in G is not "E", subtracts the "E" rows, and
             // subtracts the CFDIC "I" rows for the period, so cancellations and credit notes
             // reduce the balance rather than add to it.

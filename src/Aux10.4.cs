@@ -58,7 +58,7 @@ namespace RENRALIN
             h10.get_Range("AH5").FormulaLocal = "=SI(AF5+AG5>0,AF5+AG5,0)";
             h10.get_Range("F27").FormulaLocal = "=AH5";
             // If F26 is 0, the division fails and the label shows 0.
-            h10.get_Range("B27").FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(F27/F26,2),0) & \" % )\"";
+            h10.get_Range("B27").FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(F27/F26*100,2),0) & \" % )\"";
             h10.get_Range("F29").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"4\",CFDIE!$G$2:$G$" + nReg1.ToString() + ",\"I\"),0)";
             h10.get_Range("F30").FormulaLocal = "=SUMA(C29:F29)";
             // This is clamped so that credits larger than the tax do not produce a negative

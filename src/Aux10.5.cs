@@ -43,7 +43,7 @@ namespace RENRALIN
             h10.Range["AH6"].FormulaLocal = "=SI(AF6+AG6>0,AF6+AG6,0)";
             h10.Range["G27"].FormulaLocal = "=AH6";
             // SI.ERROR shows 0 when G26 is zero.
-            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(G27/G26,2),0) & \" % )\"";
+            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(G27/G26*100,2),0) & \" % )\"";
             h10.Range["G29"].FormulaLocal = $"=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S${nReg1},CFDIE!$L$2:$L${nReg1},\"5\",CFDIE!$G$2:$G${nReg1},\"I\"),0)";
             h10.Range["G30"].FormulaLocal = "=SUMA(C29:G29)";
             h10.Range["G31"].FormulaLocal = "=SI(G27-G28-G30<0,0,G27-G28-G30)";

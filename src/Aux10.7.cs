@@ -57,7 +57,7 @@ namespace RENRALIN
             // Tax is floored at zero, so a negative fixed fee never yields a credit.
             h10.Range["AH8"].FormulaLocal = "=SI(AF8+AG8>0,AF8+AG8,0)";
             h10.Range["I27"].FormulaLocal = "=AH8";
-            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(I27/I26,2),0) & \" % )\"";
+            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(I27/I26*100,2),0) & \" % )\"";
             h10.Range["I29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"7\",CFDIE!$G$2:$G$" + nReg1.ToString() + ",\"I\"),0)";
             h10.Range["I30"].FormulaLocal = "=SUMA(C29:I29)";
             h10.Range["I31"].FormulaLocal = "=SI(I27-I28-I30<0,0,I27-I28-I30)";

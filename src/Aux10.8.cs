@@ -100,7 +100,7 @@ namespace RENRALIN
             ((Range)((Worksheet)this.h10).Cells[9, "AG"]).FormulaLocal = "=SI.ERROR(BUSCARX($AB$9,INDIRECTO(Z1 & \"$F$2:$F$12\"),INDIRECTO(Z1 & \"$G$2:$G$12\"),0,-1,1),0)";
             ((Range)((Worksheet)this.h10).Cells[9, "AH"]).FormulaLocal = "=SI(AF9+AG9>0,AF9+AG9,0)";
             ((Range)((Worksheet)this.h10).Cells[27, "J"]).FormulaLocal = "=AH9";
-            ((Range)((Worksheet)this.h10).Cells[27, "B"]).FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(J27/J26,2),0) & \" % )\"";
+            ((Range)((Worksheet)this.h10).Cells[27, "B"]).FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(J27/J26*100,2),0) & \" % )\"";
             ((Range)((Worksheet)this.h10).Cells[29, "J"]).FormulaLocal = string.Concat(new string[7]
 			{
 				"=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$",

@@ -56,9 +56,9 @@ namespace RENRALIN
             // The fixed fee from G is added to the marginal tax, and the sum is floored at zero.
             h10.Range["AH10"].FormulaLocal = "=SI(AF10+AG10>0,AF10+AG10,0)";
             h10.Range["K27"].FormulaLocal = "=AH10";
-            // DECIMAL(K27/K26,2) gives the effective rate as a fraction, not times 100; a division
-            // by zero shows 0.
-            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(K27/K26,2),0) & \" % )\"";
+            // DECIMAL(K27/K26*100,2) gives the effective rate as a percentage; a division by zero
+            // shows 0.
+            h10.Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(K27/K26*100,2),0) & \" % )\"";
             h10.Range["K29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"9\",CFDIE!$G$2:$G$" + nReg1.ToString() + ",\"I\"),0)";
             h10.Range["K30"].FormulaLocal = "=SUMA(C29:K29)";
             h10.Range["K31"].FormulaLocal = "=SI(K27-K28-K30<0,0,K27-K28-K30)";

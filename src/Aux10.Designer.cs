@@ -53,7 +53,7 @@ namespace RENRALIN
             ((Excel._Worksheet)h10)
                 .Range["E27"].FormulaLocal = "=AH4";
             ((Excel._Worksheet)h10)
-                .Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(E27/E26,2),0) & \" % )\"";
+                .Range["B27"].FormulaLocal = "=\"IMPUESTO CALCULADO   (\" & SI.ERROR(DECIMAL(E27/E26*100,2),0) & \" % )\"";
             ((Excel._Worksheet)h10)
                 .Range["E29"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$S$2:$S$" + nReg1.ToString() + @",CFDIE!$L$2:$L$" + @nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""I""),0)";
             ((Excel._Worksheet)h10)
