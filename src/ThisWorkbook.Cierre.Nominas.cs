@@ -59,7 +59,7 @@ namespace RENRALIN
             h6.get_Range("A13").Value = "Demas Percepciones";
             h6.get_Range("B13").FormulaLocal = "-";
             h6.get_Range("A14").Value = "Total Percepciones";
-            h6.get_Range("B14").FormulaLocal = "=";
+            h6.get_Range("B14").Value = "'=";
             h6.get_Range("A15").Value = "Subsidio Aplicado";
             h6.get_Range("B15").Value = "-";
             h6.get_Range("A16").Value = "DEDUCCIONES:";
@@ -79,7 +79,7 @@ namespace RENRALIN
             h6.get_Range("A23").Value = "Demas Deducciones";
             h6.get_Range("B23").Value = "-";
             h6.get_Range("A24").Value = "Total Deducciones";
-            h6.get_Range("B24").Value = "=";
+            h6.get_Range("B24").Value = "'=";
             h6.get_Range("D25").Value = "CALCULO DE DEDUCIBILIDAD ANUAL ISR";
             h6.get_Range("A26").Value = "COCIENTE DEL EJERCICIO ACT";
             // The exempt share of year-to-date income; for example F14=30,000 over E14=120,000
