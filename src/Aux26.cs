@@ -132,7 +132,7 @@ namespace RENRALIN
 
 
             //combinados
-            h26.Range["A1:F1,C2:F2,D25:F25,D26:E26,D27:E27,D28:E28,D29:E29,D30:E30,A31:F31"].MergeCells = true;
+            h26.Range["A1:F1,C2:F2,D25:F25,D26:E26,D27:E27,D28:E28,D30:E30,A31:F31"].MergeCells = true;
             //ALINEACION CETNRO
             h26.Range["A1,C3,E3,A4:F4,A16,B:B,D25,A2,A30,E29"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
             //ALINEACION CETNRO VERTICAL
@@ -149,8 +149,8 @@ namespace RENRALIN
             //ocultar las claves para localizacion 
             h26.Range["A2,A3,B3,C5:F24,B26,F26:F28,F30,C29:C30"].FormulaHidden = true;
             // Unlocked cells stay editable under protection: B27 (previous year quotient), F29
-            // (adjustment), H3 and column G are the user inputs.
-            h26.Range["G1:G31,H3,B27,F29"].Locked = false;
+            // (adjustment), E29 (the "SOLO AJUSTE" switch), H3 and column G are the user inputs.
+            h26.Range["G1:G31,H3,B27,F29,E29"].Locked = false;
 
         }
 
