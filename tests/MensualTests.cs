@@ -25,6 +25,9 @@ namespace RENRALIN.Tests
                 Assert.Contains("$L$5000,\"" + n + "\",", (string)libro.Celda("RESICO", col + "5"));
                 Assert.Equal(n == 1 ? "=C9" : "=SUMA(C9:" + col + "9)", libro.Celda("RESICO", col + "10"));
                 Assert.Contains("$L$5000,\"" + n + "\",", (string)libro.Celda("EMPYPROF", col + "6"));
+                Assert.DoesNotContain("CFDIR", (string)libro.Celda("RESICO", col + "31"));
+                Assert.Contains("SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$5000,", (string)libro.Celda("EMPYPROF", col + "42"));
+                Assert.Contains("DECIMAL(" + col + "27/" + col + "26*100,2)", (string)libro.Celda("EMPYPROF", "B27"));
             }
         }
 
@@ -37,6 +40,7 @@ namespace RENRALIN.Tests
             libro.Click("Calcular NOMINAS");
             Assert.Equal("=SI(B26 >= B27, 0.53, 0.47)", libro.Celda("NOMINAS", "F26"));
             Assert.Equal(false, libro.Sheet("NOMINAS").Range["B27"].Locked);
+            Assert.Equal(false, libro.Sheet("NOMINAS").Range["E29"].Locked);
         }
 
         [Fact]
