@@ -4,7 +4,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace RENRALIN
 {
-    class Aux6
+    partial class Aux6
     {
         private int tReg;
         private Worksheet h1, h4, h5, h6;
