@@ -23,17 +23,17 @@ namespace RENRALIN
         {
             // Set once from h1!C3 and reused by every CFDIC criterion below, so all of them filter
             // on the same period.
-            string t1 = null;
+            string anio = null;
 
             //Calcula el mes correspondiente a insertar la fórmula
-            t1 = Convert.ToString(h1.Range["C3"].Value);
+            anio = Convert.ToString(h1.Range["C3"].Value);
 
             //Inserta la fórmula de c6
             h10.Range["C6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$O$2:$O$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""I""" + ")+SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$O$2:$O$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""P""" + "),0)";
-            // t1 is pasted into the formula as raw text, not quoted, so the cell text in h1!C3
+            // anio is pasted into the formula as raw text, not quoted, so the cell text in h1!C3
             // must itself be a valid formula expression; it is joined with "01" to match column Y
             // of CFDIC. A null C3 yields an empty string and leaves the criterion as & "01".
-            h10.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$M$2:$M$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + t1 + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""I""" + ")*-1";
+            h10.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$M$2:$M$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + anio + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""I""" + ")*-1";
             // C11 is subtracted rather than summed, so SUMA covers C6:C10 only; widening the range
             // to C11 would add it instead.
             h10.Range["C12"].FormulaLocal = "=SUMA(C6:C10)-C11";
@@ -83,13 +83,13 @@ namespace RENRALIN
             h10.Range["C37"].FormulaLocal = "=C6+C7";
 
             //Calcula ingresos por pagos con valor igual a 0 de nómina del periodo
-            h10.Range["C38"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$X$2:$X$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$X$2:$X$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$V$2:$V$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + t1 + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
-            h10.Range["C39"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$W$2:$W$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$W$2:$W$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$U$2:$U$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + t1 + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
-            h10.Range["C40"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$V$2:$V$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$V$2:$V$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$T$2:$T$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + t1 + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
+            h10.Range["C38"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$X$2:$X$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$X$2:$X$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$V$2:$V$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + anio + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
+            h10.Range["C39"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$W$2:$W$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$W$2:$W$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$U$2:$U$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + anio + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
+            h10.Range["C40"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$V$2:$V$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$V$2:$V$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$T$2:$T$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + anio + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
             h10.Range["C41"].FormulaLocal = "=C37-C38-C39-C40";
 
             //Calcula sueldo asimilado y salarios
-            h10.Range["C42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$N$2:$N$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + t1 + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
+            h10.Range["C42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""<>E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIE" + "!$P$2:$P$" + nReg1 + "," + "CFDIE" + "!$L$2:$L$" + nReg1 + "," + @"""1""" + "," + "CFDIE" + "!$G$2:$G$" + nReg1 + "," + @"""E""" + ")-SUMAR.SI.CONJUNTO(" + "CFDIC" + "!$N$2:$N$" + nReg1 + "," + "CFDIC" + "!$Y$2:$Y$" + nReg1 + "," + anio + "& " + @"""01""" + "," + "CFDIC" + "!$G$2:$G$" + nReg1 + "," + @"""=I""" + "),0)";
 
             //Calcula ingresos gravados
             h10.Range["C43"].FormulaLocal = "=C24";

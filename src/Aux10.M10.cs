@@ -12,12 +12,12 @@ namespace RENRALIN
         /// </summary>
         public void M10()
         {
-            dynamic nCve;
+            dynamic anio;
 
-            // The value in h1!C3 is pasted unquoted into the CFDIC criteria as nCve & "10". Text
+            // The value in h1!C3 is pasted unquoted into the CFDIC criteria as anio & "10". Text
             // in C3 becomes a cell reference or name in the formula, not a literal.
-            nCve = h1.Range["C3"].Value;
-            nCve = Convert.ToString(nCve);
+            anio = h1.Range["C3"].Value;
+            anio = Convert.ToString(anio);
 
             h10.Range["L6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\""
                 + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"I\""
@@ -25,9 +25,9 @@ namespace RENRALIN
                 + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"P\""
             + "),0)";
 
-            // CFDIC rows are matched on column Y equal to nCve followed by "10". The total is
+            // CFDIC rows are matched on column Y equal to anio followed by "10". The total is
             // negated so it subtracts inside the SUMA in L12.
-            h10.Range["L7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + nCve + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"I\"" + "" + ")*-1";
+            h10.Range["L7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"I\"" + "" + ")*-1";
             // L11 is subtracted and not summed, so the SUMA range stops at L10.
             h10.Range["L12"].FormulaLocal = "=SUMA(L6:L10)-L11";
 
@@ -80,17 +80,17 @@ namespace RENRALIN
             h10.Range["L34"].FormulaLocal = "=L31-L33";
 
             h10.Range["L37"].FormulaLocal = "=L6+L7";
-            h10.Range["L38"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + @"""10""" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + @"""10"""+ ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + nCve + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
+            h10.Range["L38"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + @"""10""" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + @"""10"""+ ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
 
-            h10.Range["L39"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + nCve + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
+            h10.Range["L39"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
 
-            h10.Range["L40"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + nCve + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
+            h10.Range["L40"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
 
             h10.Range["L41"].FormulaLocal = "=L37-L38-L39-L40";
 
             h10.Range["L42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")"
                 + "-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIE!$G$2:$G$" + nReg1 + "," + "\"E\"" + ")"
-                + "-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + nCve + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
+                + "-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& " + "\"10\"" + ",CFDIC!$G$2:$G$" + nReg1 + "," + "\"=I\"" + "),0)";
             h10.Range["L43"].FormulaLocal = "=L24";
             h10.Range["L44"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"E\"" + "),0)";
             h10.Range["L45"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"<>E\"" + ")" + "-SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + "," + "\"10\"" + ",CFDIR!$G$2:$G$" + nReg1 + "," + "\"E\"" + "),0)";

@@ -11,13 +11,13 @@ namespace RENRALIN
     {
         public void M3()
         {
-            string cFecha = Convert.ToString(((Excel._Worksheet)h1)
+            string anio = Convert.ToString(((Excel._Worksheet)h1)
                 .Range["C3"].Value);
 
             ((Excel._Worksheet)h10)
                 .Range["E6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg1.ToString() + @",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"3\",CFDIE!$G$2:$G$" + nReg1.ToString() + ",\"I\")+SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"3\",CFDIE!$G$2:$G$" + nReg1.ToString() + "" + ",\"P\"),0)";
             ((Excel._Worksheet)h10)
-                .Range["E7"].FormulaLocal = @"=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + cFecha + @"& ""03"",CFDIC!$G$2:$G$" + nReg1.ToString() + @",""I"")*-1";
+                .Range["E7"].FormulaLocal = @"=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + anio + @"& ""03"",CFDIC!$G$2:$G$" + nReg1.ToString() + @",""I"")*-1";
             ((Excel._Worksheet)h10)
                 .Range["E12"].FormulaLocal = "=SUMA(E6:E10)-E11";
             ((Excel._Worksheet)h10)
@@ -70,22 +70,22 @@ namespace RENRALIN
                 .Range["E37"].FormulaLocal = "=E6+E7";
             ((Excel._Worksheet)h10)
                 .Range["E38"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @","""
-            + @"<>E"") - SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1.ToString() + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + cFecha +
+            + @"<>E"") - SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1.ToString() + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + anio +
                                      @"& ""03"",CFDIC!$G$2:$G$" + nReg1.ToString() + @", ""=I"")" + @",0)";
             ((Excel._Worksheet)h10)
                 .Range["E39"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""<>E"") - " +
                     "SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1.ToString() + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3" + @""",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - " +
-                    "SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + cFecha +
+                    "SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + anio +
                                      @"& ""03"",CFDIC!$G$2:$G$" + nReg1.ToString() + @", ""=I"")" + @",0)";
             ((Excel._Worksheet)h10)
                 .Range["E40"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3" + @""",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""<>E"") - " + @"SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1.ToString() + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3" + @""",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - "
-                    + @"SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString()  + @"," + cFecha +
+                    + @"SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString()  + @"," + anio +
                                     @"& ""03"",CFDIC!$G$2:$G$" + nReg1.ToString() + @", ""=I"")" + @",0)";
             ((Excel._Worksheet)h10)
                 .Range["E41"].FormulaLocal = "=E37-E38-E39-E40";
             ((Excel._Worksheet)h10)
                 .Range["E42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1.ToString() + ",CFDIE!$L$2:$L$" + nReg1.ToString() + ",\"3\",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""<>E"") - SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1.ToString()
-                + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + cFecha +
+                + @",CFDIE!$L$2:$L$" + nReg1.ToString() + @",""3"",CFDIE!$G$2:$G$" + nReg1.ToString() + @",""E"") - SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1.ToString() + @",CFDIC!$Y$2:$Y$" + nReg1.ToString() + @"," + anio +
                                      @"& ""03"",CFDIC!$G$2:$G$" + nReg1.ToString()
                                      + @", ""=I"")" + @",0)";
             ((Excel._Worksheet)h10).Range["E43"].FormulaLocal = "=E24";

@@ -20,13 +20,13 @@ namespace RENRALIN
         /// </summary>
         public void M6()
         {
-            // The value of C3 on h1 is pasted unquoted into the CFDIC criteria, giving r & "06";
+            // The value of C3 on h1 is pasted unquoted into the CFDIC criteria, giving anio & "06";
             // with C3 holding 2023 the match text is "202306". An empty C3 turns the criterion
             // into just "06".
-            string r = Convert.ToString(h1.Range["C3"].Value).ToString();
+            string anio = Convert.ToString(h1.Range["C3"].Value).ToString();
 
             h10.Range["H6"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"I\")+SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"P\"),0)";
-            h10.Range["H7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + r + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"I\")*-1";
+            h10.Range["H7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"I\")*-1";
 
             // Column C through H sums build the running year-to-date totals; only column H is
             // written here.
@@ -74,11 +74,11 @@ namespace RENRALIN
             h10.Range["H34"].FormulaLocal = "=H31-H33";
 
             h10.Range["H37"].FormulaLocal = "=H6+H7";
-            h10.Range["H38"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + r + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
-            h10.Range["H39"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + r + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
-            h10.Range["H40"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + r + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
+            h10.Range["H38"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
+            h10.Range["H39"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
+            h10.Range["H40"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
             h10.Range["H41"].FormulaLocal = "=H37-H38-H39-H40";
-            h10.Range["H42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + r + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
+            h10.Range["H42"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + nReg1 + ",CFDIE!$L$2:$L$" + nReg1 + ",\"6\",CFDIE!$G$2:$G$" + nReg1 + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + nReg1 + ",CFDIC!$Y$2:$Y$" + nReg1 + "," + anio + "& \"06\",CFDIC!$G$2:$G$" + nReg1 + ",\"=I\"),0)";
             h10.Range["H43"].FormulaLocal = "=H24";
             h10.Range["H44"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + ",\"6\",CFDIR!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + ",\"6\",CFDIR!$G$2:$G$" + nReg1 + ",\"E\"),0)";
             h10.Range["H45"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + ",\"6\",CFDIR!$G$2:$G$" + nReg1 + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$W$2:$W$" + nReg1 + ",CFDIR!$L$2:$L$" + nReg1 + ",\"6\",CFDIR!$G$2:$G$" + nReg1 + ",\"E\"),0)";

@@ -23,7 +23,7 @@ namespace RENRALIN
             // The value is spliced unquoted into the CFDIC formulas and joined with & "08", so C3
             // must already be a valid formula operand, such as a number, for the criterion to
             // match column Y.
-            string en = Convert.ToString(((Worksheet)this.h1).get_Range("C3", global::System.Reflection.Missing.Value).Value).ToString();
+            string anio = Convert.ToString(((Worksheet)this.h1).get_Range("C3", global::System.Reflection.Missing.Value).Value).ToString();
             ((Range)((Worksheet)this.h10).Cells[6, "J"]).FormulaLocal = string.Concat(new string[13]
 			{
 				"=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$",
@@ -47,7 +47,7 @@ namespace RENRALIN
 				",CFDIC!$Y$2:$Y$",
 				this.nReg1.ToString(),
 				",",
-				en,
+				anio,
 				"& \"08\",CFDIC!$G$2:$G$",
 				this.nReg1.ToString(),
 				",\"I\")*-1"
@@ -136,7 +136,7 @@ namespace RENRALIN
 				",CFDIC!$Y$2:$Y$",
 				this.nReg1.ToString(),
 				",",
-				en,
+				anio,
 				"& \"08\",CFDIC!$G$2:$G$",
 				this.nReg1.ToString(),
 				",\"=I\"),0)"
@@ -160,7 +160,7 @@ namespace RENRALIN
 				",CFDIC!$Y$2:$Y$",
 				this.nReg1.ToString(),
 				",",
-				en,
+				anio,
 				"& \"08\",CFDIC!$G$2:$G$",
 				this.nReg1.ToString(),
 				",\"=I\"),0)"
@@ -184,7 +184,7 @@ namespace RENRALIN
 				",CFDIC!$Y$2:$Y$",
 				this.nReg1.ToString(),
 				",",
-				en,
+				anio,
 				"& \"08\",CFDIC!$G$2:$G$",
 				this.nReg1.ToString(),
 				",\"=I\"),0)"
@@ -209,7 +209,7 @@ namespace RENRALIN
 				",CFDIC!$Y$2:$Y$",
 				this.nReg1.ToString(),
 				",",
-				en,
+				anio,
 				"& \"08\",CFDIC!$G$2:$G$",
 				this.nReg1.ToString(),
 				",\"=I\"),0)"
