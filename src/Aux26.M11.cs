@@ -9,62 +9,62 @@ namespace RENRALIN
 
         /// <summary>
         /// Writes month-11 totals (columns C and D) and month 1 to 11 totals (columns E and F) into
-        /// h26, summing rows 2 to k of CFDIN.
+        /// h26, summing rows 2 to lastRow of CFDIN.
         /// </summary>
         public void M11() {
 
-            string k;
+            string lastRow;
             // AP1 of h5 supplies the last data row of CFDIN. Its value is pasted straight into
             // every range, so it must be a whole row number. For example, 150 gives M2:M150, while
             // 150.5 or text would produce an invalid reference.
-            object oh = h5.Range["AP1"].Value;
-            if (oh != null) {
+            object lastRowValue = h5.Range["AP1"].Value;
+            if (lastRowValue != null) {
                 
-                k = System.Convert.ToString(h5.Range["AP1"].Value);
+                lastRow = System.Convert.ToString(h5.Range["AP1"].Value);
             }
             else
             {
                 // With AP1 empty, every range becomes a single row such as M2:M2, so the totals
                 // cover only the first data row.
-                k = "2";
+                lastRow = "2";
             }
             // FormulaLocal is parsed in the workbook's UI language, so SUMAR.SI.CONJUNTO, SUMA and
             // the comma separator only work under a matching Spanish locale. Under another locale,
             // assigning these strings would fail.
-            h26.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + k + ",CFDIN!AM2:AM" + k + ",11)";
+            h26.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
             // Column AM holds the month number. The ">0" and "<12" criteria together select months
             // 1 to 11, while the C and D cells match exactly 11.
-            h26.Range["E5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
+            h26.Range["E5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
             // Row 13 is the remainder: the row-14 total minus the itemized rows 5 to 12. It can be
             // written before row 14 because Excel recalculates once C14 is set. Adding a new
             // itemized row means widening this SUMA range too.
@@ -73,31 +73,31 @@ namespace RENRALIN
             h26.Range["E13"].FormulaLocal = "=E14-SUMA(E5:E12)";
             h26.Range["F13"].FormulaLocal = "=F14-SUMA(F5:F12)";
             // Row 14 sums columns K and L, the overall amounts that rows 5 to 13 break down.
-            h26.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["F14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
+            h26.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["F14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
             // From row 15 on, only the C and E cells get formulas, so the D and F cells in these
             // rows keep whatever they held.
-            h26.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
-            h26.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
+            h26.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
+            h26.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
             // Like row 13, this is the row-24 total minus rows 17 to 22.
             h26.Range["C23"].FormulaLocal = "=C24-SUMA(C17:C22)";
             h26.Range["E23"].FormulaLocal = "=E24-SUMA(E17:E22)";
-            h26.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + k + ",CFDIN!AM2:AM" + k + ",11)";
-            h26.Range["E24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + k + ",CFDIN!AM2:AM" + k + ",\">0\",CFDIN!AM2:AM" + k + ",\"<12\")";
+            h26.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
+            h26.Range["E24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
             // These cells are reset to a constant zero rather than a formula, so they do not
             // follow CFDIN.
             h26.Range["F26"].Value = 0;

@@ -24,14 +24,14 @@ namespace RENRALIN
         {
             // The formula ranges end at this row text, taken from AP1 on h5 as-is; rows start at
             // 2, so the default "2" makes each range a single data row (e.g. M2:M2).
-            string CFDINAM2 = "";
+            string lastRow = "";
             if (h5.Range["AP1"].Value != null)
             {
-                CFDINAM2 = h5.Range["AP1"].Value.ToString();
+                lastRow = h5.Range["AP1"].Value.ToString();
             }
             else
             {
-                CFDINAM2 = "2";
+                lastRow = "2";
             }
 
 
@@ -40,46 +40,46 @@ namespace RENRALIN
             // FormulaLocal takes the formula in the workbook's local language and separators, so
             // the Spanish function name SUMAR.SI.CONJUNTO and comma separators only parse under a
             // matching Excel locale; switching to Formula would need English names.
-            h26.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
 
-            h26.Range["C12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
             // Row 13 is the remainder: row 14's total minus rows 5 to 12, so it shows whatever the
             // listed columns do not cover. For example, C14 = 100 and SUMA(C5:C12) = 90 give C13 =
@@ -91,41 +91,41 @@ namespace RENRALIN
 
             // Row 14 reads CFDIN columns K and L, outside the M to AB block that rows 5 to 12 use,
             // which is what lets row 13 act as a remainder.
-            h26.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["F14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["F14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
 
             // Rows 15 and 17 to 24 fill only columns C and E, each from a single CFDIN column; D
             // and F are left unchanged.
-            h26.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
 
-            h26.Range["C17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
-            h26.Range["C18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
+            h26.Range["C18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
-            h26.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
             // Same remainder pattern as row 13: row 24's total minus rows 17 to 22.
             h26.Range["C23"].FormulaLocal = "=C24-SUMA(C17:C22)";
             h26.Range["E23"].FormulaLocal = "=E24-SUMA(E17:E22)";
 
-            h26.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",4)";
-            h26.Range["E24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + CFDINAM2 + ",CFDIN!AM2:AM" + CFDINAM2 + ",\">0\",CFDIN!AM2:AM" + CFDINAM2 + ",\"<5\")";
+            h26.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",4)";
+            h26.Range["E24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<5\")";
 
             // These cells are set to the number 0 rather than a formula, overwriting any earlier
             // content on every run.

@@ -18,51 +18,51 @@ namespace RENRALIN
         public void M5() 
         {
 
-            // fy is pasted as text into every range end. If AP1 holds 250, each range becomes
+            // lastRow is pasted as text into every range end. If AP1 holds 250, each range becomes
             // X2:X250. A non-numeric AP1 yields formulas Excel rejects, and the error surfaces on
             // the first assignment.
-            string fy;
-            if(h5.Range["AP1"].Value != null) {fy = h5.Range["AP1"].Value.ToString();
+            string lastRow;
+            if(h5.Range["AP1"].Value != null) {lastRow = h5.Range["AP1"].Value.ToString();
             }
-            else{fy = "2";}
+            else{lastRow = "2";}
 
             // FormulaLocal is needed because the function names (SUMAR.SI.CONJUNTO, SUMA) and the
             // comma separators are the Spanish-locale forms. Assigning these strings to Formula
             // would need the English names instead.
-            h26.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
+            h26.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
             // D reads the column just right of C's source column (N beside M). The same pairing
             // holds for rows 6 to 14.
-            h26.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
+            h26.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!P2:P" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F7"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!R2:R" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!S2:S" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F8"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!T2:T" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!U2:U" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F9"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!V2:V" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!W2:W" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F10"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!X2:X" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F11"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F12"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
             // Row 13 holds whatever part of the row-14 total rows 5 to 12 do not cover. It refers
             // to row 14 before row 14 is written, which is fine because Excel recalculates once
             // both cells hold formulas.
@@ -71,31 +71,31 @@ namespace RENRALIN
             h26.Range["E13"].FormulaLocal = "=E14-SUMA(E5:E12)";
             h26.Range["F13"].FormulaLocal = "=F14-SUMA(F5:F12)";
             // Row 14 sums CFDIN K and L, the totals that row 13 reconciles against.
-            h26.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["F14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
+            h26.Range["C14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["D14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!K2:K" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["F14"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!L2:L" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
             // From row 15 down, only C and E are filled, because each of these categories has a
             // single source column.
-            h26.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
-            h26.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
+            h26.Range["C15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E15"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E17"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E18"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E19"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E20"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E21"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
+            h26.Range["C22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E22"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
             // Same remainder rule as row 13: the row-24 total minus rows 17 to 22.
             h26.Range["C23"].FormulaLocal = "=C24-SUMA(C17:C22)";
             h26.Range["E23"].FormulaLocal = "=E24-SUMA(E17:E22)";
-            h26.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + fy + ",CFDIN!AM2:AM" + fy + ",5)";
-            h26.Range["E24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + fy + ",CFDIN!AM2:AM" + fy + ",\">0\",CFDIN!AM2:AM" + fy + ",\"<6\")";
+            h26.Range["C24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",5)";
+            h26.Range["E24"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<6\")";
             // These cells get constant zeros rather than formulas, so any formula previously in
             // them is overwritten each time this runs.
             h26.Range["F26"].Value = 0;

@@ -11,53 +11,53 @@ namespace RENRALIN
 
         public void M6()
         {
-            // d is the last data row of CFDIN and ends every range; with the default of 2, each
+            // lastRow is the last data row of CFDIN and ends every range; with the default of 2, each
             // range covers only row 2.
-            string d = "2";
+            string lastRow = "2";
 
             // AP1 is read through ToString and pasted into the formula as is, so it must hold a
             // plain row number. A non-numeric or fractional value produces an invalid reference
             // and the assignment fails.
             if (h5.Range["AP1"].Value != null)
             {
-                d = h5.Range["AP1"].Value.ToString();
+                lastRow = h5.Range["AP1"].Value.ToString();
             }
 
             // FormulaLocal is parsed in the workbook's local language, so function names and
             // separators must match a Spanish-locale Excel; using Formula instead would need the
             // English names and comma separators.
-            h26.Range["C5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!M2:M{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!N2:N{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!M2:M{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!N2:N{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!O2:O{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!P2:P{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!O2:O{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!P2:P{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!R2:R{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!R2:R{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!S2:S{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!T2:T{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!S2:S{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!T2:T{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!U2:U{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!V2:V{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!U2:U{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!V2:V{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!W2:W{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!X2:X{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!W2:W{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!X2:X{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
+            h26.Range["C5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!M2:M{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!N2:N{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!M2:M{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F5"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!N2:N{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!O2:O{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!P2:P{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!O2:O{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F6"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!P2:P{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!R2:R{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Q2:Q{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F7"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!R2:R{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!S2:S{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!T2:T{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!S2:S{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F8"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!T2:T{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!U2:U{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!V2:V{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!U2:U{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F9"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!V2:V{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!W2:W{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!X2:X{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!W2:W{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F10"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!X2:X{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Y2:Y{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F11"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!Z2:Z{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AA2:AA{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F12"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AB2:AB{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
             // Row 13 is not summed from CFDIN: it is the row-14 total less rows 5 to 12, so
             // whatever the listed columns do not cover lands here. Example: C14 = 1000 and C5:C12
             // summing to 850 gives C13 = 150. Rows 5 to 12 and 14 must keep reading from the same
@@ -68,30 +68,30 @@ namespace RENRALIN
             h26.Range["F13"].FormulaLocal = "=F14-SUMA(F5:F12)";
             // Row 14 is written after row 13 references it; order does not matter since the sheet
             // recalculates once both cells hold formulas.
-            h26.Range["C14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!K2:K{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["D14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!L2:L{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!K2:K{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["F14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!L2:L{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C15"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E15"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C17"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E17"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C18"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E18"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C19"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E19"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C20"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E20"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C21"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E21"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
-            h26.Range["C22"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E22"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
+            h26.Range["C14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!K2:K{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["D14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!L2:L{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!K2:K{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["F14"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!L2:L{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C15"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E15"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AK2:AK{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C17"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E17"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AE2:AE{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C18"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E18"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AD2:AD{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C19"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E19"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AF2:AF{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C20"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E20"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AG2:AG{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C21"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E21"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AH2:AH{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
+            h26.Range["C22"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E22"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AI2:AI{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
             // Same remainder rule for the second block: row 24 total less rows 17 to 22. Only C
             // and E are written for rows 15 to 24, so D and F there are not set by this method.
             h26.Range["C23"].FormulaLocal = "=C24-SUMA(C17:C22)";
             h26.Range["E23"].FormulaLocal = "=E24-SUMA(E17:E22)";
-            h26.Range["C24"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC{d},CFDIN!AM2:AM{d},6)";
-            h26.Range["E24"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC{d},CFDIN!AM2:AM{d},\">0\",CFDIN!AM2:AM{d},\"<7\")";
+            h26.Range["C24"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC{lastRow},CFDIN!AM2:AM{lastRow},6)";
+            h26.Range["E24"].FormulaLocal = $"=SUMAR.SI.CONJUNTO(CFDIN!AC2:AC{lastRow},CFDIN!AM2:AM{lastRow},\">0\",CFDIN!AM2:AM{lastRow},\"<7\")";
             // F26 gets a fixed zero, not a formula.
             h26.Range["F26"].Value = 0;
         }
