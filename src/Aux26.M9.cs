@@ -18,7 +18,7 @@ namespace RENRALIN
             // AP1 on h5 holds the last data row of CFDIN. An empty cell falls back to "2", so
             // every range becomes row 2 to row 2 and covers a single row. The value is pasted into
             // the formulas as text, so whatever AP1 holds ends up in the range address.
-            string lastRow = ((_Worksheet) this.h5).get_Range("AP1", Type.Missing).Value != null ? ((_Worksheet) this.h5).get_Range("AP1", Type.Missing).Value.ToString() : "2";
+            string lastRow = this.h5.get_Range("AP1", Type.Missing).Value != null ? this.h5.get_Range("AP1", Type.Missing).Value.ToString() : "2";
             // One end-row string is shared by every formula below. Each criteria range
             // CFDIN!AM2:AM<end> then matches its sum range row for row, which SUMAR.SI.CONJUNTO
             // requires.
