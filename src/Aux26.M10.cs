@@ -17,7 +17,7 @@ namespace RENRALIN
             // AP1 on h5 supplies the last data row of CFDIN. When it is empty, "2" is used, so
             // every range shrinks to row 2 alone, e.g. M2:M2. The cell text goes into the formulas
             // unchanged, so it must be a plain row number.
-            string lastRow = (string)(h5.Range["AP1", Type.Missing].Value != null ? h5.Range["AP1", Type.Missing].Value.ToString() : "2");
+            string lastRow = h5.Range["AP1", Type.Missing].Value != null ? h5.Range["AP1", Type.Missing].Value.ToString() : "2";
             // Columns C and D total only the rows whose period in CFDIN!AM equals 10. Columns E
             // and F total the rows whose period is from 1 to 10 inclusive, the cumulative figure.
             // A row with AM = 4 counts in E and F but not in C and D.

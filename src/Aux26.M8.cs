@@ -13,7 +13,7 @@ namespace RENRALIN
             // non-null content ends up verbatim in every range below. An empty AP1 gives "2", so
             // each range covers only row 2.
             object lastRowValue = h5.get_Range("AP1", Type.Missing).Value;
-            string lastRow = lastRowValue != null ? ((dynamic)lastRowValue).ToString() : "2";
+            string lastRow = lastRowValue != null ? lastRowValue.ToString() : "2";
             // FormulaLocal reads the text in the user's Excel language, so it relies on the
             // Spanish function names (SUMAR.SI.CONJUNTO, SUMA) and on a comma list separator. With
             // lastRow "150" this becomes =SUMAR.SI.CONJUNTO(CFDIN!M2:M150,CFDIN!AM2:AM150,8).

@@ -29,7 +29,7 @@ namespace RENRALIN
             // criterion evaluates to "202303". If C3 is empty or not numeric the formula text is
             // invalid, and since there is no SI.ERROR wrapper the cell shows an error. The *-1
             // makes the total negative so E9 can simply add it.
-            h8.get_Range("E6").FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + " & \"03\"" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\",CFDIC!$Z$2:$Z$" + Convert.ToString(tReg) + ",\"PUE\")*-1";
+            h8.get_Range("E6").FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," + Convert.ToString(h1.get_Range("C3").Value) + " & \"03\"" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\",CFDIC!$Z$2:$Z$" + Convert.ToString(tReg) + ",\"PUE\")*-1";
             h8.get_Range("E9").FormulaLocal = "=E5+E6+E7-E8";
             // Running total across the month columns starting at C, so columns C and D must
             // already hold the earlier months for the result to be cumulative.
@@ -57,32 +57,32 @@ namespace RENRALIN
             h8.get_Range("E20").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             // Same three-part pattern as E20, using CFDIE column W and CFDIC column U.
             h8.get_Range("E21").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             // Same pattern, using CFDIE column V and CFDIC column T.
             h8.get_Range("E22").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             // Same pattern, using CFDIE column U and CFDIC column S.
             h8.get_Range("E23").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$S$2:$S$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             // Same pattern, using CFDIE column P and CFDIC column N. E33 subtracts E30:E32 from
             // this row.
             h8.get_Range("E24").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"3\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "03" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             // CFDIR-only version of the pattern for rows 26 to 30: month-3 rows with G not "E",
             // minus the rows with G "E". There is no CFDIC term here.
@@ -134,7 +134,7 @@ namespace RENRALIN
                 "+SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ",\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"P\"),0)";
             // Same raw splice of h1!C3 as E6, this time joined with "04". The formula has no
             // SI.ERROR wrapper.
-            h8.get_Range("F6").FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + " & \"04\"" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\",CFDIC!$Z$2:$Z$" + Convert.ToString(tReg) + ",\"PUE\")*-1";
+            h8.get_Range("F6").FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIC!$M$2:$M$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," + Convert.ToString(h1.get_Range("C3").Value) + " & \"04\"" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\",CFDIC!$Z$2:$Z$" + Convert.ToString(tReg) + ",\"PUE\")*-1";
             h8.get_Range("F9").FormulaLocal = "=F5+F6+F7-F8";
             h8.get_Range("F10").FormulaLocal = "=SUMA(C9:F9)";
             // Helper row 5 is used for month 4 and row 4 for month 3, so each month gets its own
@@ -153,27 +153,27 @@ namespace RENRALIN
             h8.get_Range("F20").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$X$2:$X$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$V$2:$V$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             h8.get_Range("F21").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$W$2:$W$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$U$2:$U$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             h8.get_Range("F22").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$V$2:$V$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$T$2:$T$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             h8.get_Range("F23").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$U$2:$U$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$S$2:$S$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             h8.get_Range("F24").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIE!$P$2:$P$" + Convert.ToString(tReg) + ",CFDIE!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIE!$G$2:$G$" + Convert.ToString(tReg) + ",\"E\")-SUMAR.SI.CONJUNTO(CFDIC!$N$2:$N$" + Convert.ToString(tReg) + ",CFDIC!$Y$2:$Y$" + Convert.ToString(tReg) + "," +
-                "" + Convert.ToString(Convert.ToString(h1.get_Range("C3").Value)) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
+                Convert.ToString(h1.get_Range("C3").Value) + "04" + ",CFDIC!$G$2:$G$" + Convert.ToString(tReg) + ",\"I\"),0)";
 
             h8.get_Range("F26").FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + Convert.ToString(tReg) + ",CFDIR!$L$2:$L$" + Convert.ToString(tReg) + ","
                 + "\"4\",CFDIR!$G$2:$G$" + Convert.ToString(tReg) + ",\"<>E\")-SUMAR.SI.CONJUNTO(CFDIR!$X$2:$X$" + Convert.ToString(tReg) + ",CFDIR!$L$2:$L$" + Convert.ToString(tReg) + ","

@@ -16,7 +16,7 @@ namespace RENRALIN {
             // against CFDIC column Y. In the row 20 to 24 formulas, the year 2023 becomes the
             // criterion 202307. The C# cast is on the result of Convert.ToString, so a numeric
             // year in C3 does not throw here.
-            string año = (string)Convert.ToString(h1.Range["C3"].Value);
+            string año = Convert.ToString(h1.Range["C3"].Value);
 
             h8.Range["I5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$"
                                                               + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"7\",CFDIE!$G$2:$G$"
@@ -197,7 +197,7 @@ namespace RENRALIN {
             // The year text from h1 C3 is joined with "08" to form the period criterion. In rows
             // 20 to 24 the year 2023 becomes 202308. J6 builds its criterion with an Excel "&"
             // joining the year and "08" instead.
-            string año = (string)Convert.ToString(h1.Range["C3"].Value);
+            string año = Convert.ToString(h1.Range["C3"].Value);
 
             h8.Range["J5"].FormulaLocal = "=SI.ERROR(SUMAR.SI.CONJUNTO(CFDIE!$O$2:$O$"
                                                               + tReg + ",CFDIE!$L$2:$L$" + tReg + ",\"8\",CFDIE!$G$2:$G$"
