@@ -41,8 +41,8 @@ namespace RENRALIN
             // selects rows whose AM equals 11.
             h6.Range["C5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
             h6.Range["D5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
-            // The ">0" and "<12" pair keeps AM values strictly between 0 and 11. Integer months 1
-            // through 10 count here, and month 11 itself falls under C/D instead.
+            // The ">0" and "<12" pair keeps AM values above 0 and below 12, so E/F take months 1
+            // through 11, the year to date, while C/D take month 11 alone.
             h6.Range["E5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!M2:M" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
             h6.Range["F5"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!N2:N" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",\">0\",CFDIN!AM2:AM" + lastRow + ",\"<12\")";
             h6.Range["C6"].FormulaLocal = "=SUMAR.SI.CONJUNTO(CFDIN!O2:O" + lastRow + ",CFDIN!AM2:AM" + lastRow + ",11)";
