@@ -159,10 +159,10 @@ namespace RENRALIN {
             x.Range["B5,B14"].Font.Bold = true;
             // The borders are drawn on h10, not on x, so they land on EMPYPROF only when h10
             // refers to that sheet.
-            Excel.Range reg1 = h10.Range["B1:N55,P1:R205"];
-            Excel.Borders bor1 = reg1.Borders;
-            bor1.LineStyle = Excel.XlLineStyle.xlDot;
-            bor1.Weight = Excel.XlBorderWeight.xlHairline;
+            Excel.Range rango = h10.Range["B1:N55,P1:R205"];
+            Excel.Borders bordes = rango.Borders;
+            bordes.LineStyle = Excel.XlLineStyle.xlDot;
+            bordes.Weight = Excel.XlBorderWeight.xlHairline;
             // Merging B1:N1 and P1:Q1 keeps only the top-left value, so titles belong in B1 and
             // P1.
             x.Range["B1:N1,P1:Q1,E2:H2,B35:N35,B56:N56,L57:N57"].MergeCells = true;

@@ -113,10 +113,10 @@ namespace RENRALIN
             // percentages.
             h28.get_Range("A2:A16,C2:D16").Interior.Color = Excel.XlRgbColor.rgbLightGreen;
             // One border style covers the table and the totals row. A17:C17 is left out of it.
-            Excel.Range z18 = h28.get_Range("A1:G16,D17:G17");
-            Excel.Borders x19 = z18.Borders;
-            x19.LineStyle = Excel.XlLineStyle.xlDot;
-            x19.Weight = Excel.XlBorderWeight.xlHairline;
+            Excel.Range rango = h28.get_Range("A1:G16,D17:G17");
+            Excel.Borders bordes = rango.Borders;
+            bordes.LineStyle = Excel.XlLineStyle.xlDot;
+            bordes.Weight = Excel.XlBorderWeight.xlHairline;
             // Unlocking only matters while the sheet is protected. These are the same green input
             // cells.
             h28.get_Range("A2:A16,C2:C16,D2:D16").Locked = false;
