@@ -185,7 +185,7 @@ private Microsoft.Office.Interop.Excel.Worksheet h27;
              h27.Range["A1:AM1"].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
             
              // The Locked flag only has an effect while the sheet is protected. Clearing it on
-             // B59:M59 and M58 keeps these cells editable once protection is back on, so users can
+             // B59:M59 and M58 keep these cells editable once protection is back on, so users can
              // enter the 2026 monthly figures and the December 2025 one.
              h27.Range["B59:M59"].Locked = false;
              h27.Range["M58"].Locked = false;
