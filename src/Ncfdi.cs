@@ -196,7 +196,7 @@ namespace RENRALIN
                 // the same rate is ignored, not added.
                 foreach (var Traslado in xmlTraslados)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 // Reached when no summary Traslado matches. Any exception below, including a
                 // missing Importe attribute or bad number text, also yields 0.
@@ -217,7 +217,7 @@ namespace RENRALIN
                                     select x.Attribute("Importe").Value;
                 foreach (var Traslado in xmlTraslados1)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -230,16 +230,17 @@ namespace RENRALIN
             {
                 XNamespace ns4 = "http://www.sat.gob.mx/cfd/4";
                 XDocument xmlDoc = XDocument.Load(ruta);
-                // Any tax type "003" matches, whatever its rate. When several rates exist, only
-                // the first Importe is returned.
+                // Any tax type "003" matches, whatever its rate. When several rates exist, their
+                // Importe values are added.
                 var xmlTraslados = from x in xmlDoc.Elements(ns4 + "Comprobante").Elements(ns4 + "Impuestos").Elements(ns4 + "Traslados").Elements(ns4 + "Traslado")
                                    where (string)x.Attribute("Impuesto") == "003"
                                    select x.Attribute("Importe").Value;
+                double ieps = 0;
                 foreach (var Traslado in xmlTraslados)
                 {
-                    return Convert.ToDouble(Traslado);
+                    ieps += Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
-                return 0;
+                return ieps;
             }
             catch (Exception) { return 0; }
         }
@@ -256,7 +257,7 @@ namespace RENRALIN
                                     select x.Attribute("TotalImpuestosTrasladados").Value;
                 foreach (var Traslado in xmlTraslados2)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -275,7 +276,7 @@ namespace RENRALIN
                                    select x.Attribute("Importe").Value;
                 foreach (var Traslado in xmlTraslados)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -294,7 +295,7 @@ namespace RENRALIN
                                     select x.Attribute("Importe").Value;
                 foreach (var Traslado in xmlTraslados1)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -312,7 +313,7 @@ namespace RENRALIN
                                     select x.Attribute("TotalImpuestosRetenidos").Value;
                 foreach (var Traslado in xmlTraslados2)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -380,8 +381,8 @@ namespace RENRALIN
                 string totalCargos = taxesNode.Attributes.GetNamedItem("TotalCargos").InnerText;
                 if (taxesNode != null)
                 {
-                    // Parsed with the current culture.
-                    return Convert.ToDouble(totalCargos);
+                    // Parsed with invariant culture.
+                    return Convert.ToDouble(totalCargos, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -433,7 +434,7 @@ namespace RENRALIN
                 // Sum over an empty sequence is 0. One unparseable Base makes the whole result 0
                 // through the catch, not just that item. For example, bases 100 and 250.5 give
                 // 350.5.
-                return (double)xmlTraslados.Sum(x => Convert.ToDouble(x));
+                return (double)xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -448,7 +449,7 @@ namespace RENRALIN
                 var xmlTraslados1 = from x in xmlDoc.Elements(ns4 + "Comprobante").Elements(ns4 + "Conceptos").Elements(ns4 + "Concepto").Elements(ns4 + "Impuestos").Elements(ns4 + "Traslados").Elements(ns4 + "Traslado")
                                     where (string)x.Attribute("TasaOCuota") == "0.080000" && (string)x.Attribute("Impuesto") == "002"
                                     select x.Attribute("Base").Value;
-                return (double)xmlTraslados1.Sum(x => Convert.ToDouble(x));
+                return (double)xmlTraslados1.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -463,7 +464,7 @@ namespace RENRALIN
                 var xmlTraslados = from x in xmlDoc.Elements(ns4 + "Comprobante").Elements(ns4 + "Conceptos").Elements(ns4 + "Concepto").Elements(ns4 + "Impuestos").Elements(ns4 + "Traslados").Elements(ns4 + "Traslado")
                                    where (string)x.Attribute("TasaOCuota") == "0.000000" && (string)x.Attribute("Impuesto") == "002"
                                    select x.Attribute("Base").Value;
-                return (double)xmlTraslados.Sum(x => Convert.ToDouble(x));
+                return (double)xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -478,7 +479,7 @@ namespace RENRALIN
                 var xmlTraslados = from x in xmlDoc.Elements(ns4 + "Comprobante").Elements(ns4 + "Conceptos").Elements(ns4 + "Concepto").Elements(ns4 + "Impuestos").Elements(ns4 + "Traslados").Elements(ns4 + "Traslado")
                                    where (string)x.Attribute("TipoFactor") == "Exento" && (string)x.Attribute("Impuesto") == "002"
                                    select x.Attribute("Base").Value;
-                return (double)xmlTraslados.Sum(x => Convert.ToDouble(x));
+                return (double)xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -577,7 +578,7 @@ namespace RENRALIN
                                    select x.Attribute("Importe").Value;
                 foreach (var Traslado in xmlTraslados)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -595,7 +596,7 @@ namespace RENRALIN
                                     select x.Attribute("Importe").Value;
                 foreach (var Traslado in xmlTraslados1)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -608,15 +609,16 @@ namespace RENRALIN
             {
                 XNamespace ns = "http://www.sat.gob.mx/cfd/3";
                 XDocument xmlDoc = XDocument.Load(ruta);
-                // Any "003" tax matches. Only the first Importe is returned.
+                // Any "003" tax matches. The Importe values of all its rates are added.
                 var xmlTraslados = from x in xmlDoc.Elements(ns + "Comprobante").Elements(ns + "Impuestos").Elements(ns + "Traslados").Elements(ns + "Traslado")
                                    where (string)x.Attribute("Impuesto") == "003"
                                    select x.Attribute("Importe").Value;
+                double ieps = 0;
                 foreach (var Traslado in xmlTraslados)
                 {
-                    return Convert.ToDouble(Traslado);
+                    ieps += Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
-                return 0;
+                return ieps;
             }
             catch (Exception) { return 0; }
         }
@@ -631,7 +633,7 @@ namespace RENRALIN
                                     select x.Attribute("TotalImpuestosTrasladados").Value;
                 foreach (var Traslado in xmlTraslados2)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -650,7 +652,7 @@ namespace RENRALIN
                                    select x.Attribute("Importe").Value;
                 foreach (var Traslado in xmlTraslados)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -668,7 +670,7 @@ namespace RENRALIN
                                     select x.Attribute("Importe").Value;
                 foreach (var Traslado in xmlTraslados1)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -685,7 +687,7 @@ namespace RENRALIN
                                     select x.Attribute("TotalImpuestosRetenidos").Value;
                 foreach (var Traslado in xmlTraslados2)
                 {
-                    return Convert.ToDouble(Traslado);
+                    return Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -719,7 +721,7 @@ namespace RENRALIN
                 string totalCargos = taxesNode.Attributes.GetNamedItem("TotalCargos").InnerText;
                 if (taxesNode != null)
                 {
-                    return Convert.ToDouble(totalCargos);
+                    return Convert.ToDouble(totalCargos, CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
@@ -764,7 +766,7 @@ namespace RENRALIN
                 var xmlTraslados = from x in xmlDoc.Elements(ns + "Comprobante").Elements(ns + "Conceptos").Elements(ns + "Concepto").Elements(ns + "Impuestos").Elements(ns + "Traslados").Elements(ns + "Traslado")
                                    where (string)x.Attribute("TasaOCuota") == "0.160000" && (string)x.Attribute("Impuesto") == "002"
                                    select x.Attribute("Base").Value;
-                return (Double)xmlTraslados.Sum(x => Convert.ToDouble(x));
+                return (Double)xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -778,7 +780,7 @@ namespace RENRALIN
                 var xmlTraslados1 = from x in xmlDoc.Elements(ns + "Comprobante").Elements(ns + "Conceptos").Elements(ns + "Concepto").Elements(ns + "Impuestos").Elements(ns + "Traslados").Elements(ns + "Traslado")
                                     where (string)x.Attribute("TasaOCuota") == "0.080000" && (string)x.Attribute("Impuesto") == "002"
                                     select x.Attribute("Base").Value;
-                return (Double)xmlTraslados1.Sum(x => Convert.ToDouble(x));
+                return (Double)xmlTraslados1.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -792,7 +794,7 @@ namespace RENRALIN
                 var xmlTraslados = from x in xmlDoc.Elements(ns + "Comprobante").Elements(ns + "Conceptos").Elements(ns + "Concepto").Elements(ns + "Impuestos").Elements(ns + "Traslados").Elements(ns + "Traslado")
                                    where (string)x.Attribute("TasaOCuota") == "0.000000" && (string)x.Attribute("Impuesto") == "002"
                                    select x.Attribute("Base").Value;
-                return (Double)xmlTraslados.Sum(x => Convert.ToDouble(x));
+                return (Double)xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -807,7 +809,7 @@ namespace RENRALIN
                 var xmlTraslados = from x in xmlDoc.Elements(ns + "Comprobante").Elements(ns + "Conceptos").Elements(ns + "Concepto").Elements(ns + "Impuestos").Elements(ns + "Traslados").Elements(ns + "Traslado")
                                    where (string)x.Attribute("TipoFactor") == "Exento" && (string)x.Attribute("Impuesto") == "002"
                                    select x.Attribute("Base").Value;
-                return (Double)xmlTraslados.Sum(x => Convert.ToDouble(x));
+                return (Double)xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }

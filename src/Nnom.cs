@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Microsoft.Office.Tools.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Xml;
@@ -261,7 +262,7 @@ namespace RENRALIN
             {
                 string totsueldos = percepciones.Attributes.GetNamedItem("TotalSueldos").Value;
 
-                return Convert.ToDouble(totsueldos);
+                return Convert.ToDouble(totsueldos, CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
@@ -290,7 +291,7 @@ namespace RENRALIN
             {
                 string totsueldos = percepciones.Attributes.GetNamedItem("TotalSueldos").Value;
 
-                return Convert.ToDouble(totsueldos);
+                return Convert.ToDouble(totsueldos, CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
@@ -321,7 +322,7 @@ namespace RENRALIN
                 string totsueldos = percepciones.Attributes.GetNamedItem("TotalGravado").Value;
 
 
-                return Convert.ToDouble(totsueldos);
+                return Convert.ToDouble(totsueldos, CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
@@ -350,7 +351,7 @@ namespace RENRALIN
                 string totsueldos = percepciones.Attributes.GetNamedItem("TotalGravado").Value;
 
 
-                return Convert.ToDouble(totsueldos);
+                return Convert.ToDouble(totsueldos, CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
@@ -380,7 +381,7 @@ namespace RENRALIN
                 string totsueldos = percepciones.Attributes.GetNamedItem("TotalExento").Value;
 
 
-                return Convert.ToDouble(totsueldos);
+                return Convert.ToDouble(totsueldos, CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
@@ -409,7 +410,7 @@ namespace RENRALIN
                 string totsueldos = percepciones.Attributes.GetNamedItem("TotalExento").Value;
 
 
-                return Convert.ToDouble(totsueldos);
+                return Convert.ToDouble(totsueldos, CultureInfo.InvariantCulture);
             }
         }
         /// <summary>
@@ -450,7 +451,7 @@ namespace RENRALIN
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
                         // A missing or non-numeric amount adds 0 instead of stopping the sum.
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -490,7 +491,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -529,7 +530,7 @@ namespace RENRALIN
                     {
                         // A Percepcion that carries only ImporteGravado adds 0 to this sum.
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -566,7 +567,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -603,7 +604,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -640,7 +641,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -677,7 +678,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -714,7 +715,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -751,7 +752,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -788,7 +789,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -825,7 +826,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -862,7 +863,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -899,7 +900,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -936,7 +937,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -973,7 +974,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1010,7 +1011,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1047,7 +1048,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1084,7 +1085,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1121,7 +1122,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1158,7 +1159,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1195,7 +1196,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1232,7 +1233,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1269,7 +1270,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1306,7 +1307,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1343,7 +1344,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1380,7 +1381,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1417,7 +1418,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1454,7 +1455,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1491,7 +1492,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1528,7 +1529,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteGravado");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1565,7 +1566,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1602,7 +1603,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("ImporteExento");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1725,7 +1726,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1762,7 +1763,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1799,7 +1800,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1836,7 +1837,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1873,7 +1874,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1910,7 +1911,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1947,7 +1948,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -1984,7 +1985,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -2021,7 +2022,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -2058,7 +2059,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -2095,7 +2096,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -2132,7 +2133,7 @@ namespace RENRALIN
                     .Select(p =>
                     {
                         string valorTexto = (string)p.Attribute("Importe");
-                        return double.TryParse(valorTexto, out double resultado) ? resultado : 0;
+                        return double.TryParse(valorTexto, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double resultado) ? resultado : 0;
                     });
 
                 return percepciones.Sum();
@@ -2163,7 +2164,7 @@ namespace RENRALIN
                     .Elements(nomina12 + "OtrosPagos")
                     .Elements(nomina12 + "OtroPago")
                     .Where(x => x.Attribute("TipoOtroPago").Value == "002")
-                    .Select(x => Convert.ToDouble(x.Attribute("Importe").Value));
+                    .Select(x => Convert.ToDouble(x.Attribute("Importe").Value, CultureInfo.InvariantCulture));
 
                 // The query only runs here. FirstOrDefault stops at the first match, and on an
                 // empty sequence it returns 0.0.
@@ -2193,7 +2194,7 @@ namespace RENRALIN
                     .Elements(nomina12 + "OtrosPagos")
                     .Elements(nomina12 + "OtroPago")
                     .Where(x => x.Attribute("TipoOtroPago").Value == "002")
-                    .Select(x => Convert.ToDouble(x.Attribute("Importe").Value));
+                    .Select(x => Convert.ToDouble(x.Attribute("Importe").Value, CultureInfo.InvariantCulture));
 
                 return otrosPagos.FirstOrDefault();
             }

@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -123,7 +124,7 @@ namespace RENRALIN
                                   .Elements(pago20 + "Pago")
                                   .Attributes("Monto").ElementAt(0).Value;
 
-            return Convert.ToDouble(monto);
+            return Convert.ToDouble(monto, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -164,7 +165,7 @@ namespace RENRALIN
 
                 // An absent TipoCambioP falls into the catch and comes back as 0, the same as an
                 // unparsable one. Callers cannot tell those cases apart from a stored rate of 0.
-                return Convert.ToDouble(tcambio);
+                return Convert.ToDouble(tcambio, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -193,8 +194,8 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVA16").ElementAt(0).Value;
 
-                // Parsing follows the current culture, as in the other numeric readers.
-                return Convert.ToDouble(base16);
+                // Parsed with invariant culture, as in the other numeric readers.
+                return Convert.ToDouble(base16, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -223,7 +224,7 @@ namespace RENRALIN
                                    .Elements(pago20 + "Totales")
                                    .Attributes("TotalTrasladosImpuestoIVA16").ElementAt(0).Value;
 
-                return Convert.ToDouble(iva16);
+                return Convert.ToDouble(iva16, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -249,7 +250,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVA8").ElementAt(0).Value;
 
-                return Convert.ToDouble(base8);
+                return Convert.ToDouble(base8, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -275,7 +276,7 @@ namespace RENRALIN
                                    .Elements(pago20 + "Pagos")
                                    .Elements(pago20 + "Totales")
                                    .Attributes("TotalTrasladosImpuestoIVA8").ElementAt(0).Value;
-                return Convert.ToDouble(iva8);
+                return Convert.ToDouble(iva8, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -302,7 +303,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVA0").ElementAt(0).Value;
 
-                return Convert.ToDouble(base0);
+                return Convert.ToDouble(base0, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -329,7 +330,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVAExento").ElementAt(0).Value;
 
-                return Convert.ToDouble(baseexenta);
+                return Convert.ToDouble(baseexenta, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -357,7 +358,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalRetencionesIEPS").ElementAt(0).Value;
 
-                return Convert.ToDouble(retieps);
+                return Convert.ToDouble(retieps, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -384,7 +385,7 @@ namespace RENRALIN
                                       .Attributes("TotalRetencionesISR").ElementAt(0).Value;
 
 
-                return Convert.ToDouble(retisr);
+                return Convert.ToDouble(retisr, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -411,7 +412,7 @@ namespace RENRALIN
                                       .Attributes("TotalRetencionesIVA").ElementAt(0).Value;
 
 
-                return Convert.ToDouble(retiva);
+                return Convert.ToDouble(retiva, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -529,8 +530,8 @@ namespace RENRALIN
                                   .Elements(pago20 + "Pago")
                                   .Attributes("Monto").ElementAt(0).Value;
 
-            // Parsing depends on the current culture.
-            return Convert.ToDouble(monto);
+            // Parsed with invariant culture.
+            return Convert.ToDouble(monto, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -568,7 +569,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Pago")
                                       .Attributes("TipoCambioP").ElementAt(0).Value;
 
-                return Convert.ToDouble(tcambio);
+                return Convert.ToDouble(tcambio, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -594,7 +595,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVA16").ElementAt(0).Value;
 
-                return Convert.ToDouble(base16);
+                return Convert.ToDouble(base16, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -616,7 +617,7 @@ namespace RENRALIN
                                    .Elements(pago20 + "Totales")
                                    .Attributes("TotalTrasladosImpuestoIVA16").ElementAt(0).Value;
 
-                return Convert.ToDouble(iva16);
+                return Convert.ToDouble(iva16, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -638,7 +639,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVA8").ElementAt(0).Value;
 
-                return Convert.ToDouble(base8);
+                return Convert.ToDouble(base8, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -659,7 +660,7 @@ namespace RENRALIN
                                    .Elements(pago20 + "Pagos")
                                    .Elements(pago20 + "Totales")
                                    .Attributes("TotalTrasladosImpuestoIVA8").ElementAt(0).Value;
-                return Convert.ToDouble(iva8);
+                return Convert.ToDouble(iva8, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -681,7 +682,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVA0").ElementAt(0).Value;
 
-                return Convert.ToDouble(base0);
+                return Convert.ToDouble(base0, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -703,7 +704,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalTrasladosBaseIVAExento").ElementAt(0).Value;
 
-                return Convert.ToDouble(baseexenta);
+                return Convert.ToDouble(baseexenta, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -727,7 +728,7 @@ namespace RENRALIN
                                       .Elements(pago20 + "Totales")
                                       .Attributes("TotalRetencionesIEPS").ElementAt(0).Value;
 
-                return Convert.ToDouble(retieps);
+                return Convert.ToDouble(retieps, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -751,7 +752,7 @@ namespace RENRALIN
                                       .Attributes("TotalRetencionesISR").ElementAt(0).Value;
 
 
-                return Convert.ToDouble(retisr);
+                return Convert.ToDouble(retisr, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -775,7 +776,7 @@ namespace RENRALIN
                                       .Attributes("TotalRetencionesIVA").ElementAt(0).Value;
 
 
-                return Convert.ToDouble(retiva);
+                return Convert.ToDouble(retiva, CultureInfo.InvariantCulture);
             }
             catch
             {

@@ -35,11 +35,11 @@ namespace RENRALIN.Tests
             Assert.Equal(new[] { "BBB020202BB1", "I", "10000", "500", "=(M" + r + "-N" + r + ")*I" + r, "=1520*I" + r, "=1013.33*I" + r, "=950*I" + r, "=(9500*I" + r + ")", "AAA010101AAA" },
                 new[] { C("E", r), C("G", r), C("M", r), C("N", r), C("O", r), C("P", r), C("R", r), C("S", r), C("X", r), C("Y", r) });
             r = Fila(libro, "CFDIE", "egreso40.xml");
-            Assert.Equal(new[] { "=(1000*I" + r + ")", "=(2000*I" + r + ")" }, new[] { C("U", r), C("X", r) });
+            Assert.Equal(new[] { "=610*I" + r, "=(1000*I" + r + ")", "=(2000*I" + r + ")" }, new[] { C("Q", r), C("U", r), C("X", r) });
             r = Fila(libro, "CFDIE", "pago40.xml");
             Assert.Equal(new[] { "6800", "5000", "1000", "AAA010101AAA", "2026-02-09T12:00:00", "2" }, new[] { C("J", r), C("O", r), C("U", r), C("Y", r), C("Z", r), C("AF", r) });
             r = Fila(libro, "CFDIE", "ingreso33.xml");
-            Assert.Equal(new[] { "USD", "20.5", "=16*I" + r, "DDD040404DD1" }, new[] { C("H", r), C("I", r), C("P", r), C("E", r) });
+            Assert.Equal(new[] { "USD", "20.5", "=16*I" + r, "=30*I" + r, "DDD040404DD1" }, new[] { C("H", r), C("I", r), C("P", r), C("Q", r), C("E", r) });
             r = Fila(libro, "CFDIE", "pago33.xml");
             Assert.Equal(new[] { "MXN", "2320", "0", "AAA010101AAA", "2021-07-02T12:00:00", "1" }, new[] { C("H", r), C("J", r), C("U", r), C("Y", r), C("Z", r), C("AF", r) });
             Assert.Equal(0, Fila(libro, "CFDIE", "traslado40.xml"));
@@ -92,6 +92,22 @@ namespace RENRALIN.Tests
             Assert.Equal(0, Fila(libro, "CFDIN", "ingreso40.xml"));
             Assert.Equal("3", libro.Celda("CFDIN", "AP1"));
             Assert.True(libro.Sheet("CFDIN").ProtectContents);
+        }
+
+        [Fact]
+        public void Amounts_keep_their_decimal_point_under_a_comma_culture()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var libro = Importa("CFDIE", "Expedidos", out _, "ingreso40.xml", "pago40.xml");
+                var nominas = Importa("CFDIN", "Nomina", out _, "nomina40.xml");
+                Assert.Equal(new[] { "=1520*I2", "=(9500*I2)", "6800" },
+                    new[] { libro.Celda("CFDIE", "P2"), libro.Celda("CFDIE", "X2"), System.Convert.ToString(libro.Celda("CFDIE", "J3")) });
+                Assert.Equal(new[] { "15000", "14000" }, new[] { System.Convert.ToString(nominas.Celda("CFDIN", "J2")), System.Convert.ToString(nominas.Celda("CFDIN", "M2")) });
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
         }
 
         [Fact]
