@@ -235,12 +235,7 @@ namespace RENRALIN
                 var xmlTraslados = from x in xmlDoc.Elements(ns4 + "Comprobante").Elements(ns4 + "Impuestos").Elements(ns4 + "Traslados").Elements(ns4 + "Traslado")
                                    where (string)x.Attribute("Impuesto") == "003"
                                    select x.Attribute("Importe").Value;
-                double ieps = 0;
-                foreach (var Traslado in xmlTraslados)
-                {
-                    ieps += Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
-                }
-                return ieps;
+                return xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
@@ -613,12 +608,7 @@ namespace RENRALIN
                 var xmlTraslados = from x in xmlDoc.Elements(ns + "Comprobante").Elements(ns + "Impuestos").Elements(ns + "Traslados").Elements(ns + "Traslado")
                                    where (string)x.Attribute("Impuesto") == "003"
                                    select x.Attribute("Importe").Value;
-                double ieps = 0;
-                foreach (var Traslado in xmlTraslados)
-                {
-                    ieps += Convert.ToDouble(Traslado, CultureInfo.InvariantCulture);
-                }
-                return ieps;
+                return xmlTraslados.Sum(x => Convert.ToDouble(x, CultureInfo.InvariantCulture));
             }
             catch (Exception) { return 0; }
         }
